@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ChickenTrigger : MonoBehaviour
+{
+    void OnTriggerEnter2D(Collider2D coll)
+    {
+        if (coll.gameObject.name == "PlateEmpty" && GameObject.Find("Japan3Controll").GetComponent<Japan3Controll>().InputCountItems == 1)
+        {
+            gameObject.SetActive(false);
+            gameObject.transform.position = new Vector2(-100f, 0f);
+            GameObject.Find("Japan3Controll").GetComponent<Japan3Controll>().InputCountItems++;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class SalatTrigger : MonoBehaviour
+{
+
+    void OnTriggerEnter2D(Collider2D coll)
+    {
+        if (coll.gameObject.name == "PlateEmpty" && GameObject.Find("Japan3Controll").GetComponent<Japan3Controll>().InputCountItems == 2)
+        {
+            gameObject.SetActive(false);
+            gameObject.transform.position = new Vector2(-100f, 0f);
+            GameObject.Find("Japan3Controll").GetComponent<Japan3Controll>().InputCountItems++;
+        }
+    }
+}

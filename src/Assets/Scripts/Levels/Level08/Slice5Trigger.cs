@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Slice5Trigger : MonoBehaviour {
+    private GameObject Slice5Clone;
+    //-----=_Sounds_=---------------
+    private AudioClip SliceInput;
+    private AudioSource EgyptSourceDoors;
+    //-----------------------------
+    // Use this for initialization
+    void Start() {
+
+        //-------------=_Sound_=--------------
+
+        SliceInput = Resources.Load<AudioClip>("Audio/Sound/Egypt/Paper");
+
+        EgyptSourceDoors = GameObject.Find("EgyptSourceDoors").GetComponent<AudioSource>();
+        //-----------------------------------
+        Slice5Clone = GameObject.Find("Slice5Clone");
+        Slice5Clone.SetActive(false);
+    }
+
+    // Update is called once per frame
+    void Update() {
+
+    }
+    void OnTriggerStay2D(Collider2D coll) {
+        if (coll.gameObject.name == "Slice5" &&  Input.GetMouseButtonUp(0)) {
+            EgyptSourceDoors.clip = SliceInput;
+            EgyptSourceDoors.Play();
+            gameObject.SetActive(false);
+            Slice5Clone.SetActive(true);
+        }
+    }
+}

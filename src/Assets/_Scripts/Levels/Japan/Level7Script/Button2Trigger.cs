@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Button2Trigger : MonoBehaviour {
+
+	void OnTriggerEnter2D (Collider2D coll) {
+		if (coll.gameObject.name == "Button2Trigger") {
+			this.gameObject.transform.position = new Vector2 (-100f, 0f);
+			this.gameObject.SetActive (false);
+			GameObject.Find ("Japan7Controll").GetComponent<Japan7Controll> ().ButtonCount ++;
+		}
+	}
+
+	void OnTriggerStay2D (Collider2D coll) {
+		if (coll.gameObject.name == "DownCollider") {
+			transform.position = new Vector2 (transform.position.x, transform.localPosition.y + 0.5f);
+		}
+		if (coll.gameObject.name == "UpperCollider") {
+			transform.position = new Vector2 (transform.position.x, transform.localPosition.y - 0.5f);
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Blue1Trigger : MonoBehaviour
+{
+
+    void OnTriggerEnter2D(Collider2D coll)
+    {
+        if (coll.gameObject.name == "Trigger1")
+        {
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().BlueDiamond1Trigger1Int = 1;
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().Blue1OnVaga = true;
+        }
+
+        if (coll.gameObject.name == "Trigger2")
+        {
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().BlueDiamond1Trigger2Int = 1;
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().Blue1OnVaga = true;
+        }
+
+    }
+    void OnTriggerExit2D(Collider2D coll)
+    {
+
+
+        if (coll.gameObject.name == "Trigger1")
+        {
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().BlueDiamond1Trigger1Int = 0;
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().Blue1OnVaga = false;
+        }
+
+        if (coll.gameObject.name == "Trigger2")
+        {
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().BlueDiamond1Trigger2Int = 0;
+            GameObject.Find("India7Controll").GetComponent<India7Controll>().Blue1OnVaga = false;
+        }
+
+    }
+}

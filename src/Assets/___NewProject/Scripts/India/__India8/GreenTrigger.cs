@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GreenTrigger : MonoBehaviour
+{
+    void OnTriggerStay2D(Collider2D coll)
+
+    {
+
+        if (coll.gameObject.name == "YellowFull")
+        {
+            gameObject.SetActive(false);
+            gameObject.transform.position = new Vector2(-100, 0);
+            GameObject.Find("India8Controll").GetComponent<India8Controll>().GreenInput = true;
+        }
+    }
+}
