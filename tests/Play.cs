@@ -33,6 +33,12 @@ public abstract class Play
 
     protected bool Active(string name) => Line(name).StartsWith(name + " active");
 
-    protected float X(string name) =>
-        float.Parse(Regex.Match(Line(name), @" at \((-?[\d.]+),").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+    protected float X(string name) => float.Parse(Position(name)[0], System.Globalization.CultureInfo.InvariantCulture);
+
+    protected string[] Position(string name) =>
+        Regex.Match(Line(name), @" at \((-?[\d.]+), (-?[\d.]+)\)") is var m && m.Success
+            ? new[] { m.Groups[1].Value, m.Groups[2].Value } : throw new Xunit.Sdk.XunitException("no object " + name);
+
+    // Puts an object where the scene's layout would bring it: onto another object.
+    protected string PlaceOn(string name, string target) => Run($"place {name} {string.Join(" ", Position(target))}");
 }

@@ -1,0 +1,188 @@
+using Xunit;
+
+public class EgyptTests : Play
+{
+    // Opens the doors once the level is solved, walks through them, and checks the progress and the next scene.
+    void LeaveThroughDoors(int level, string next)
+    {
+        Run("click Doors", "wait 1");
+        Assert.Contains("_doorsOpen=True", Line("Doors"));
+        Run("click NextLevel");
+        Assert.Equal(1, Pref("Egypt" + level));
+        Assert.Equal(next, Scene());
+    }
+
+    [Fact]
+    public void SelectShowsProgressAndOpensOnlyUnlockedLevels()
+    {
+        Run("scene Egypt1", "click Doors", "click NextLevel", "scene EgyptLevelsSelect");
+        Assert.Contains("sprite MenuFolder/SceneLevels/EnvelopComplete", Line("Level1"));
+        Assert.Contains("sprite MenuFolder/SceneLevels/EnvelopOpen", Line("Level2"));
+        Assert.DoesNotContain("sprite", Line("Level3"));
+        Run("call EgyptLevelsSelect InputeLevel3");
+        Assert.Equal("EgyptLevelsSelect", Scene());
+        Run("call EgyptLevelsSelect InputeLevel2");
+        Assert.Equal("EgyptLoading", Scene());
+        Run("wait 3.5");
+        Assert.Equal("EgyptLoading", Scene());
+        Run("wait 0.5");
+        Assert.Equal("Egypt2", Scene());
+    }
+
+    [Fact]
+    public void SelectStartsLevel1WithNoProgressAndSpaceClearsProgress()
+    {
+        Run("scene Menu", "call MenuControll OpenAll", "call MenuControll GoToEgyptLevels", "key Space 0.1");
+        Assert.Matches("(?m)^prefs\\s*$", Show());
+        Run("call EgyptLevelsSelect InputeLevel1", "wait 4");
+        Assert.Equal("Egypt1", Scene());
+    }
+
+    [Fact]
+    public void SelectGoesBackToTheMenu()
+    {
+        Run("scene EgyptLevelsSelect", "call EgyptLevelsSelect BackToMenu");
+        Assert.Equal("Menu", Scene());
+    }
+
+    [Fact]
+    public void MusicPlaysOnceAndOnlyInTheLevels()
+    {
+        Run("scene EgyptLevelsSelect");
+        Assert.Contains("playing muted", Line("EgyptMusic"));
+        Run("call EgyptLevelsSelect InputeLevel1", "wait 4");
+        Assert.Equal("Egypt1", Scene());
+        Assert.DoesNotContain("muted", Line("EgyptMusic"));
+        Run("scene EgyptLevelsSelect");
+        Assert.Single(Show().Split('\n'), l => l.StartsWith("EgyptMusic "));
+        Assert.Contains("muted", Line("EgyptMusic"));
+    }
+
+    [Fact]
+    public void Level1OpensAtATouchOfTheDoors()
+    {
+        Run("scene Egypt1", "click Doors", "click NextLevel");
+        Assert.Equal(1, Pref("Egypt1"));
+        Assert.Equal("Egypt2", Scene());
+    }
+
+    [Fact]
+    public void Level2TheBrickInTheWallOpensTheDoors()
+    {
+        Run("scene Egypt2", "click Doors");
+        Assert.DoesNotContain("_doorsOpen", Line("Doors"));
+        Run("click Brick", "wait 1", "drag BrickInventory BrickPlace");
+        LeaveThroughDoors(2, "Egypt3");
+    }
+
+    [Fact]
+    public void Level3TheClockHandOnTheMarkOpensTheDoors()
+    {
+        Run("scene Egypt3", "click ClockItem", "wait 1", "tilt 1 0", "tilt 0 0");
+        Assert.True(Active("Clock"));
+        PlaceOn("ClockArrow", "ClockTrigger");
+        Run("wait 2");
+        Assert.False(Active("Clock"));
+        LeaveThroughDoors(3, "Egypt4");
+    }
+
+    [Fact]
+    public void Level4TheShovelClearsTheSand()
+    {
+        Run("scene Egypt4", "click ShowelItem", "wait 1", "drag Showel Sand");
+        Assert.False(Active("Sand"));
+        LeaveThroughDoors(4, "Egypt5");
+    }
+
+    [Fact]
+    public void Level5FourBricksFillTheCrevices()
+    {
+        Run("scene Egypt5");
+        for (int i = 1; i <= 4; i++)
+            Run($"click Brick{i}Item", "wait 1", $"drag Brick{i} crevice{i}");
+        LeaveThroughDoors(5, "Egypt6");
+    }
+
+    [Fact]
+    public void Level6FourBricksOnTheScaleLiftTheBox()
+    {
+        Run("scene Egypt6");
+        for (int i = 1; i <= 4; i++)
+            Run($"click Brick{i}Item", "wait 1", $"drag Brick{i} WeightBrick");
+        Assert.Equal("5.5", Position("Box")[1]);
+        LeaveThroughDoors(6, "Egypt7");
+    }
+
+    void Type(string code)
+    {
+        Run("click CalInventory", "call Egypt7Controller ClearLabel");
+        foreach (var digit in code) Run($"call Egypt7Controller Enter{digit}");
+        Run("call Egypt7Controller EnterApply", "wait 1");
+    }
+
+    [Fact]
+    public void Level7TheCalculatorCodeOpensTheDoors()
+    {
+        Run("scene Egypt7");
+        Type("345045");
+        LeaveThroughDoors(7, "Egypt8");
+    }
+
+    [Fact]
+    public void Level7AWrongCodeKeepsTheDoorsShut()
+    {
+        Run("scene Egypt7");
+        Type("123456");
+        Run("click Doors", "wait 1");
+        Assert.DoesNotContain("_doorsOpen", Line("Doors"));
+    }
+
+    [Fact]
+    public void Level8FiveSlicesMakeTheMap()
+    {
+        Run("scene Egypt8");
+        for (int i = 1; i <= 5; i++)
+            Run($"drag Slice{i}Item Slice{i}");
+        Assert.True(Active("Slice3Clone"));
+        LeaveThroughDoors(8, "Egypt9");
+    }
+
+    void TouchCats(string order)
+    {
+        foreach (var cat in order) Run($"click Cat{cat}");
+    }
+
+    [Fact]
+    public void Level9TheCatsInOrderOpenTheDoors()
+    {
+        Run("scene Egypt9");
+        TouchCats("112222333");
+        LeaveThroughDoors(9, "Egypt10");
+    }
+
+    [Fact]
+    public void Level9AWrongCatStartsTheOrderAgain()
+    {
+        Run("scene Egypt9");
+        TouchCats("11222");
+        TouchCats("3");
+        TouchCats("2333");
+        Run("click Doors", "wait 1");
+        Assert.DoesNotContain("_doorsOpen", Line("Doors"));
+        TouchCats("112222333");
+        LeaveThroughDoors(9, "Egypt10");
+    }
+
+    [Fact]
+    public void Level10TheMirrorsLightTheAmulet()
+    {
+        Run("scene Egypt10", "hold MirrorLeft2 0.5");
+        PlaceOn("MirrorLeft2Light", "MirrorRight2");
+        PlaceOn("MirrorRight2Light", "MirrorLeft1");
+        PlaceOn("MirrorLeft1Light", "MirrorRight1");
+        Assert.True(Active("MirrorRight1Light"));
+        PlaceOn("MirrorRight1Light", "Amulet");
+        Run("wait 0.5");
+        LeaveThroughDoors(10, "EgyptLevelsSelect");
+    }
+}
