@@ -65,8 +65,11 @@ namespace StandIn
                     var from = Named(w[1]).transform.position;
                     var target = Named(w[2]);
                     Mouse(from, true, true, false);
-                    for (int i = 1; i <= 4; i++)
-                        Mouse(from + (target.transform.position - from) * (i / 4f), false, true, false);
+                    // A hand moves the mouse a little each frame: steps of at most 0.4, at least four of them.
+                    var way = target.transform.position - from;
+                    int steps = Math.Max(4, (int)Math.Ceiling(Math.Max(Math.Abs(way.x), Math.Abs(way.y)) / 0.4));
+                    for (int i = 1; i <= steps; i++)
+                        Mouse(from + way * ((float)i / steps), false, true, false);
                     Mouse(target.transform.position, false, false, true);
                     Say($"dragged {w[1]} onto {w[2]}");
                     break;
