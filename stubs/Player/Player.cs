@@ -70,6 +70,7 @@ namespace StandIn
                     int steps = Math.Max(4, (int)Math.Ceiling(Math.Max(Math.Abs(way.x), Math.Abs(way.y)) / 0.4));
                     for (int i = 1; i <= steps; i++)
                         Mouse(from + way * ((float)i / steps), false, true, false);
+                    Mouse(target.transform.position, false, true, false); // a moment's rest on the target
                     Mouse(target.transform.position, false, false, true);
                     Say($"dragged {w[1]} onto {w[2]}");
                     break;
