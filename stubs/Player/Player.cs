@@ -159,6 +159,7 @@ namespace StandIn
             foreach (var o in Engine.Objects)
             {
                 var line = new StringBuilder($"{o.name} {(o.activeInHierarchy ? "active" : "inactive")} at {o.transform.position}");
+                if (o.transform.rotation.eulerAngles.z != 0) line.Append($" turned {o.transform.rotation.eulerAngles.z:0.##}");
                 foreach (var c in o.components)
                     switch (c)
                     {

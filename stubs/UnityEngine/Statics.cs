@@ -62,8 +62,8 @@ namespace UnityEngine
         {
             if (!loaded.TryGetValue((typeof(T), path), out var o))
             {
-                o = typeof(T) == typeof(GameObject) ? new GameObject(path) : (Object)Activator.CreateInstance(typeof(T));
-                o.name = path;
+                o = typeof(T) == typeof(GameObject) ? Engine.Prefab(path) : (Object)Activator.CreateInstance(typeof(T));
+                o.name ??= path;
                 loaded[(typeof(T), path)] = o;
             }
             return (T)o;
