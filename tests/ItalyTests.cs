@@ -1,0 +1,191 @@
+using Xunit;
+
+public class ItalyTests : Play
+{
+    void LeaveThroughDoors(int level, string next)
+    {
+        Run("click Doors", "wait 1");
+        Assert.Contains("_leftdoorOpen=True", Line("DoorLeft"));
+        Run("click NextLevel");
+        Assert.Equal(1, Pref("Italy" + level));
+        Assert.Equal(next, Scene());
+    }
+
+    void AssertDoorsShut()
+    {
+        Run("click Doors", "wait 1");
+        Assert.DoesNotContain("_leftdoorOpen", Line("DoorLeft"));
+    }
+
+    // Puts an object some way to the right of another, where the scene's layout has it.
+    void PlaceRightOf(string name, string of, float by)
+    {
+        var at = Position(of);
+        Run($"place {name} {float.Parse(at[0]) + by} {at[1]}");
+    }
+
+    [Fact]
+    public void SelectOpensLevel1AfterTexasAndShowsProgress()
+    {
+        Run("scene ItalyLevelsSelect", "call ItalyLevelsSelect InputeLevel1");
+        Assert.Equal("ItalyLevelsSelect", Scene());
+        Run("scene Menu", "call MenuControll OpenAll", "call MenuControll GoToItalyLevels");
+        Assert.Contains("sprite MenuFolder/SceneLevels/EnvelopComplete", Line("Level10"));
+        Run("call ItalyLevelsSelect InputeLevel9");
+        Assert.Equal("ItalyScene9", Scene());
+    }
+
+    [Fact]
+    public void SelectShowsTheNextLevelOpenAndSpaceClearsProgress()
+    {
+        Run("scene ItalyScene4");
+        foreach (var picture in "12342") Run($"click Picture{picture}");
+        LeaveThroughDoors(4, "ItalyScene5");
+        Run("scene ItalyLevelsSelect");
+        Assert.Contains("EnvelopComplete", Line("Level4"));
+        Assert.Contains("EnvelopOpen", Line("Level5"));
+        Run("call ItalyLevelsSelect InputeLevel6");
+        Assert.Equal("ItalyLevelsSelect", Scene());
+        Run("key Space 0.1", "call ItalyLevelsSelect BackToMenu");
+        Assert.Equal(0, Pref("Italy4"));
+        Assert.Equal("Menu", Scene());
+    }
+
+    [Fact]
+    public void MusicPlaysOnceAndOnlyInTheLevels()
+    {
+        Run("scene ItalyLevelsSelect");
+        Assert.Contains("playing muted", Line("ItalyMusic"));
+        Run("scene ItalyScene9");
+        Assert.DoesNotContain("muted", Line("ItalyMusic"));
+        Run("scene ItalyLevelsSelect");
+        Assert.Single(Show().Split('\n'), l => l.StartsWith("ItalyMusic "));
+        Assert.Contains("muted", Line("ItalyMusic"));
+    }
+
+    [Fact]
+    public void Level1TheVaseTippedOffGivesTheKey()
+    {
+        Run("scene ItalyScene1");
+        Assert.False(Active("Key"));
+        PlaceRightOf("FloorTrigger", "Vason", 3);
+        Run("tilt 1 0", "wait 0.5", "tilt 0 0");
+        Assert.True(Active("Key"));
+        Run("click Key", "wait 1", "drag KeyItem Lock");
+        LeaveThroughDoors(1, "ItalyScene2");
+    }
+
+    [Fact]
+    public void Level2TheBallHeldOnTheButtonOpensTheDoors()
+    {
+        Run("scene ItalyScene2");
+        PlaceRightOf("RedButton", "Ball", 5);
+        Run("key D 0.5", "key A 0.5", "wait 4");
+        Assert.True(Active("I4"));
+        AssertDoorsShut();
+        Run("wait 4");
+        Assert.False(Active("Indicator"));
+        LeaveThroughDoors(2, "ItalyScene3");
+    }
+
+    void Type(string controller, string code)
+    {
+        Run($"call {controller} ClearLabel");
+        foreach (var digit in code) Run($"call {controller} Enter{digit}");
+        Run($"call {controller} EnterApply", "wait 0.5");
+    }
+
+    [Fact]
+    public void Level3TheCalculatorCodeOpensTheDoors()
+    {
+        Run("scene ItalyScene3", "click ClockItem", "wait 1", "click ClockInventory", "click CalcItem");
+        Type("Italy3Controller", "2208");
+        Assert.Contains("text \"\"", Line("LabelText"));
+        AssertDoorsShut();
+        Type("Italy3Controller", "2209");
+        LeaveThroughDoors(3, "ItalyScene4");
+    }
+
+    [Fact]
+    public void Level4APictureOutOfOrderStartsAgain()
+    {
+        Run("scene ItalyScene4");
+        foreach (var picture in "13422") Run($"click Picture{picture}");
+        AssertDoorsShut();
+    }
+
+    [Fact]
+    public void Level5ThePizzaSlicesUprightOpenTheDoors()
+    {
+        // The scene's starting turns are layout: here every slice is upright, so the pizza is whole.
+        Run("scene ItalyScene5", "click Pizza", "click Slice1I");
+        Assert.Contains("turned 180", Line("Slice1"));
+        Run("wait 1");
+        LeaveThroughDoors(5, "ItalyScene6");
+    }
+
+    [Fact]
+    public void Level6TheCodeFromTheNoteOpensTheDoors()
+    {
+        Run("scene ItalyScene6", "click TextItem", "wait 1", "click TextToUse");
+        Assert.True(Active("TextImage"));
+        Run("click CalcMini");
+        Type("Italy6Controller", "421");
+        AssertDoorsShut();
+        Type("Italy6Controller", "124");
+        Assert.False(Active("TextImage"));
+        LeaveThroughDoors(6, "ItalyScene7");
+    }
+
+    [Fact]
+    public void Level7TheBallRolledToTheEndOpensTheDoors()
+    {
+        Run("scene ItalyScene7");
+        PlaceRightOf("FinishLevel", "Ball", 2);
+        Run("key D 1.2");
+        Assert.False(Active("Armory"));
+        LeaveThroughDoors(7, "ItalyScene8");
+    }
+
+    [Fact]
+    public void Level8TheCandiesTurnedRightOpenTheDoors()
+    {
+        Run("scene ItalyScene8");
+        for (int i = 1; i <= 4; i++) Run($"click Candy{i}");
+        Assert.Contains("_clickCandy4=True", Line("Candy4"));
+        Run("state Candy1 Candy", "state Candy2 Candy2", "state Candy3 Candy3", "wait 1");
+        AssertDoorsShut();
+        Run("state Candy4 Candy4", "wait 0.5");
+        LeaveThroughDoors(8, "ItalyScene9");
+    }
+
+    [Fact]
+    public void Level9TheStatuesInOrderOpenTheDoors()
+    {
+        Run("scene ItalyScene9");
+        void Touch(int statue, int times) { for (int i = 0; i < times; i++) Run($"click Statue{statue}"); }
+        Touch(2, 4); Touch(1, 1);
+        Touch(2, 4); Touch(3, 9); Touch(1, 6);
+        AssertDoorsShut();
+        Touch(1, 1);
+        Run("wait 0.5");
+        LeaveThroughDoors(9, "ItalyScene10");
+    }
+
+    [Fact]
+    public void Level10TheBallKeptUpTwentyTimesOpensTheDoors()
+    {
+        Run("scene ItalyScene10");
+        for (int i = 0; i < 10; i++) Run("click Ball");
+        // The ball flies on: the floor is put where it will be one frame on.
+        var (before, after) = (Position("Ball"), Position("Ball"));
+        float Next(int i) => 2 * float.Parse(after[i]) - float.Parse(before[i]);
+        Run($"place Reset {Next(0)} {Next(1)}");
+        for (int i = 0; i < 19; i++) Run("click Ball");
+        Run("wait 1");
+        AssertDoorsShut();
+        Run("click Ball", "wait 0.5");
+        Assert.False(Active("Ball"));
+        LeaveThroughDoors(10, "ItalyLevelsSelect");
+    }
+}
