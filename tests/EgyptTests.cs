@@ -2,15 +2,7 @@ using Xunit;
 
 public class EgyptTests : Play
 {
-    // Opens the doors once the level is solved, walks through them, and checks the progress and the next scene.
-    void LeaveThroughDoors(int level, string next)
-    {
-        Run("click Doors", "wait 1");
-        Assert.Contains("_doorsOpen=True", Line("Doors"));
-        Run("click NextLevel");
-        Assert.Equal(1, Pref("Egypt" + level));
-        Assert.Equal(next, Scene());
-    }
+    protected override string Country => "Egypt";
 
     [Fact]
     public void SelectShowsProgressAndOpensOnlyUnlockedLevels()
@@ -46,17 +38,8 @@ public class EgyptTests : Play
     }
 
     [Fact]
-    public void MusicPlaysOnceAndOnlyInTheLevels()
-    {
-        Run("scene EgyptLevelsSelect");
-        Assert.Contains("playing muted", Line("EgyptMusic"));
-        Run("call EgyptLevelsSelect InputeLevel1", "wait 4");
-        Assert.Equal("Egypt1", Scene());
-        Assert.DoesNotContain("muted", Line("EgyptMusic"));
-        Run("scene EgyptLevelsSelect");
-        Assert.Single(Show().Split('\n'), l => l.StartsWith("EgyptMusic "));
-        Assert.Contains("muted", Line("EgyptMusic"));
-    }
+    public void MusicPlaysOnceAndOnlyInTheLevels() =>
+        AssertMusicOnlyInTheLevels("EgyptLevelsSelect", "EgyptMusic", "Egypt1");
 
     [Fact]
     public void Level1OpensAtATouchOfTheDoors()
@@ -133,8 +116,7 @@ public class EgyptTests : Play
     {
         Run("scene Egypt7");
         Type("123456");
-        Run("click Doors", "wait 1");
-        Assert.DoesNotContain("_doorsOpen", Line("Doors"));
+        AssertDoorsShut();
     }
 
     [Fact]
@@ -167,8 +149,7 @@ public class EgyptTests : Play
         TouchCats("11222");
         TouchCats("3");
         TouchCats("2333");
-        Run("click Doors", "wait 1");
-        Assert.DoesNotContain("_doorsOpen", Line("Doors"));
+        AssertDoorsShut();
         TouchCats("112222333");
         LeaveThroughDoors(9, "Egypt10");
     }

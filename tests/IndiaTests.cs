@@ -2,20 +2,9 @@ using Xunit;
 
 public class IndiaTests : Play
 {
-    void LeaveThroughDoors(int level, string next)
-    {
-        Run("click Doors", "wait 1");
-        Assert.Contains("_doorleftOpen=True", Line("DoorLeft"));
-        Run("click NextLevel");
-        Assert.Equal(1, Pref("India" + level));
-        Assert.Equal(next, Scene());
-    }
-
-    void AssertDoorsShut()
-    {
-        Run("click Doors", "wait 1");
-        Assert.DoesNotContain("_doorleftOpen", Line("DoorLeft"));
-    }
+    protected override string Country => "India";
+    protected override string Door => "DoorLeft";
+    protected override string DoorOpen => "_doorleftOpen";
 
     [Fact]
     public void SelectOpensLevel1AfterJapanAndShowsProgress()
@@ -52,16 +41,8 @@ public class IndiaTests : Play
     }
 
     [Fact]
-    public void MusicPlaysOnceAndOnlyInTheLevels()
-    {
-        Run("scene IndiaLevelsSelect");
-        Assert.Contains("playing muted", Line("IndiaMusic"));
-        Run("scene India6");
-        Assert.DoesNotContain("muted", Line("IndiaMusic"));
-        Run("scene IndiaLevelsSelect");
-        Assert.Single(Show().Split('\n'), l => l.StartsWith("IndiaMusic "));
-        Assert.Contains("muted", Line("IndiaMusic"));
-    }
+    public void MusicPlaysOnceAndOnlyInTheLevels() =>
+        AssertMusicOnlyInTheLevels("IndiaLevelsSelect", "IndiaMusic", "India6");
 
     [Fact]
     public void Level1ALongMatchIsNotTheAnswer()

@@ -2,20 +2,9 @@ using Xunit;
 
 public class ItalyTests : Play
 {
-    void LeaveThroughDoors(int level, string next)
-    {
-        Run("click Doors", "wait 1");
-        Assert.Contains("_leftdoorOpen=True", Line("DoorLeft"));
-        Run("click NextLevel");
-        Assert.Equal(1, Pref("Italy" + level));
-        Assert.Equal(next, Scene());
-    }
-
-    void AssertDoorsShut()
-    {
-        Run("click Doors", "wait 1");
-        Assert.DoesNotContain("_leftdoorOpen", Line("DoorLeft"));
-    }
+    protected override string Country => "Italy";
+    protected override string Door => "DoorLeft";
+    protected override string DoorOpen => "_leftdoorOpen";
 
     // Puts an object some way to the right of another, where the scene's layout has it.
     void PlaceRightOf(string name, string of, float by)
@@ -52,16 +41,8 @@ public class ItalyTests : Play
     }
 
     [Fact]
-    public void MusicPlaysOnceAndOnlyInTheLevels()
-    {
-        Run("scene ItalyLevelsSelect");
-        Assert.Contains("playing muted", Line("ItalyMusic"));
-        Run("scene ItalyScene9");
-        Assert.DoesNotContain("muted", Line("ItalyMusic"));
-        Run("scene ItalyLevelsSelect");
-        Assert.Single(Show().Split('\n'), l => l.StartsWith("ItalyMusic "));
-        Assert.Contains("muted", Line("ItalyMusic"));
-    }
+    public void MusicPlaysOnceAndOnlyInTheLevels() =>
+        AssertMusicOnlyInTheLevels("ItalyLevelsSelect", "ItalyMusic", "ItalyScene9");
 
     [Fact]
     public void Level1TheVaseTippedOffGivesTheKey()

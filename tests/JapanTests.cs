@@ -2,20 +2,7 @@ using Xunit;
 
 public class JapanTests : Play
 {
-    void LeaveThroughDoors(int level, string next)
-    {
-        Run("click Doors", "wait 1");
-        Assert.Contains("_doorsOpen=True", Line("Doors"));
-        Run("click NextLevel");
-        Assert.Equal(1, Pref("Japan" + level));
-        Assert.Equal(next, Scene());
-    }
-
-    void AssertDoorsShut()
-    {
-        Run("click Doors", "wait 1");
-        Assert.DoesNotContain("_doorsOpen", Line("Doors"));
-    }
+    protected override string Country => "Japan";
 
     [Fact]
     public void SelectOpensLevel1AfterEgyptThroughTheLoadingScreen()
@@ -51,16 +38,8 @@ public class JapanTests : Play
     }
 
     [Fact]
-    public void MusicPlaysOnceAndOnlyInTheLevels()
-    {
-        Run("scene JapanLevelsSelect");
-        Assert.Contains("playing muted", Line("JapanMusic"));
-        Run("scene JapanLevel4");
-        Assert.DoesNotContain("muted", Line("JapanMusic"));
-        Run("scene JapanLevelsSelect");
-        Assert.Single(Show().Split('\n'), l => l.StartsWith("JapanMusic "));
-        Assert.Contains("muted", Line("JapanMusic"));
-    }
+    public void MusicPlaysOnceAndOnlyInTheLevels() =>
+        AssertMusicOnlyInTheLevels("JapanLevelsSelect", "JapanMusic", "JapanLevel4");
 
     [Fact]
     public void Level1AMismatchTurnsTheCardsBack()

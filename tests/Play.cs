@@ -39,6 +39,39 @@ public abstract class Play
         Regex.Match(Line(name), @" at \((-?[\d.]+), (-?[\d.]+)\)") is var m && m.Success
             ? new[] { m.Groups[1].Value, m.Groups[2].Value } : throw new Xunit.Sdk.XunitException("no object " + name);
 
+    // The country's progress key prefix, its doors' animated object and that animator's open flag.
+    protected virtual string Country => "";
+    protected virtual string Door => "Doors";
+    protected virtual string DoorOpen => "_doorsOpen";
+
+    // Opens the doors of a solved level, walks through, and checks the progress key and the next scene.
+    protected void LeaveThroughDoors(int level, string next)
+    {
+        Run("click Doors", "wait 1");
+        Assert.Contains(DoorOpen + "=True", Line(Door));
+        Run("click NextLevel");
+        Assert.Equal(1, Pref(Country + level));
+        Assert.Equal(next, Scene());
+    }
+
+    protected void AssertDoorsShut()
+    {
+        Run("click Doors", "wait 1");
+        Assert.DoesNotContain(DoorOpen, Line(Door));
+    }
+
+    // The area's music plays from its select scene on, stays one, and is heard only in its levels.
+    protected void AssertMusicOnlyInTheLevels(string select, string music, string level)
+    {
+        Run("scene " + select);
+        Assert.Contains("playing muted", Line(music));
+        Run("scene " + level);
+        Assert.DoesNotContain("muted", Line(music));
+        Run("scene " + select);
+        Assert.Single(Show().Split('\n'), l => l.StartsWith(music + " "));
+        Assert.Contains("muted", Line(music));
+    }
+
     // Puts an object where the scene's layout would bring it: onto another object.
     protected string PlaceOn(string name, string target) => Run($"place {name} {string.Join(" ", Position(target))}");
 }

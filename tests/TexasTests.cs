@@ -2,20 +2,9 @@ using Xunit;
 
 public class TexasTests : Play
 {
-    void LeaveThroughDoors(int level, string next)
-    {
-        Run("click Doors", "wait 1");
-        Assert.Contains("_leftdoorOpen=True", Line("LeftDoor"));
-        Run("click NextLevel");
-        Assert.Equal(1, Pref("Texas" + level));
-        Assert.Equal(next, Scene());
-    }
-
-    void AssertDoorsShut()
-    {
-        Run("click Doors", "wait 1");
-        Assert.DoesNotContain("_leftdoorOpen", Line("LeftDoor"));
-    }
+    protected override string Country => "Texas";
+    protected override string Door => "LeftDoor";
+    protected override string DoorOpen => "_leftdoorOpen";
 
     [Fact]
     public void SelectOpensLevel1AfterIndiaThroughTheLoadingScreen()
@@ -50,16 +39,8 @@ public class TexasTests : Play
     }
 
     [Fact]
-    public void MusicPlaysOnceAndOnlyInTheLevels()
-    {
-        Run("scene TexasScenesSelect");
-        Assert.Contains("playing muted", Line("TexasMusic"));
-        Run("scene TexasScene8");
-        Assert.DoesNotContain("muted", Line("TexasMusic"));
-        Run("scene TexasScenesSelect");
-        Assert.Single(Show().Split('\n'), l => l.StartsWith("TexasMusic "));
-        Assert.Contains("muted", Line("TexasMusic"));
-    }
+    public void MusicPlaysOnceAndOnlyInTheLevels() =>
+        AssertMusicOnlyInTheLevels("TexasScenesSelect", "TexasMusic", "TexasScene8");
 
     [Fact]
     public void Level1ThePipesUprightOpenTheDoors()
