@@ -1,4 +1,4 @@
-// Stand-in for Unity's math types (Vector2, Vector3, Quaternion, Bounds, Mathf-free): plain value types.
+// Stand-in for Unity's math types (Vector2, Vector3, Quaternion, Bounds): plain value types.
 using System;
 
 namespace UnityEngine
@@ -17,7 +17,6 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
         public static Vector3 operator *(float d, Vector3 a) => a * d;
-        public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
         // Unity compares vectors to within 1e-5.
         public static bool operator ==(Vector3 a, Vector3 b) => (a - b).x * (a - b).x + (a - b).y * (a - b).y + (a - b).z * (a - b).z < 1e-10f;
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
@@ -49,11 +48,7 @@ namespace UnityEngine
         public static Quaternion identity => new Quaternion();
         public static Quaternion Euler(float x, float y, float z) =>
             new Quaternion { eulerAngles = new Vector3(Wrap(x), Wrap(y), Wrap(z)) };
-        internal static float Wrap(float a) { a %= 360; return a < 0 ? a + 360 : a; }
-        public static bool operator ==(Quaternion a, Quaternion b) => a.eulerAngles == b.eulerAngles;
-        public static bool operator !=(Quaternion a, Quaternion b) => !(a == b);
-        public override bool Equals(object o) => o is Quaternion q && this == q;
-        public override int GetHashCode() => eulerAngles.GetHashCode();
+        static float Wrap(float a) { a %= 360; return a < 0 ? a + 360 : a; }
     }
 
     public struct Bounds

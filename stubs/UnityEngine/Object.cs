@@ -17,11 +17,7 @@ namespace UnityEngine
         public override bool Equals(object o) => o is Object other && this == other;
         public override int GetHashCode() => base.GetHashCode();
 
-        public static void Destroy(Object o)
-        {
-            if (o is GameObject go) Engine.Destroy(go);
-            else if (o is Component c) { c.destroyed = true; c.gameObject?.components.Remove(c); }
-        }
+        public static void Destroy(Object o) => Engine.Destroy((GameObject)o);
 
         public static void DontDestroyOnLoad(Object o)
         {

@@ -41,7 +41,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine(message);
+        public static void Log(object message) => Engine.Report(message?.ToString());
     }
 
     public static class PlayerPrefs
