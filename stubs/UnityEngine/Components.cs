@@ -33,7 +33,6 @@ namespace UnityEngine
         internal string state = "";
         public float speed { get; set; } = 1;
         public void SetBool(string name, bool value) => bools[name] = value;
-        public bool GetBool(string name) => bools.TryGetValue(name, out var v) && v;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo { state = state };
     }
 

@@ -46,11 +46,10 @@ namespace UnityEngine
         public GameObject(string name)
         {
             this.name = name;
-            transform = AddComponent<Transform>();
+            transform = (Transform)AddComponent(typeof(Transform));
         }
 
         public GameObject gameObject => this;
-        public bool activeSelf => active;
         public bool activeInHierarchy => active && !destroyed;
 
         public void SetActive(bool value)
@@ -67,8 +66,6 @@ namespace UnityEngine
                 found = (T)(object)AddComponent(typeof(T));
             return found;
         }
-
-        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         internal Component AddComponent(Type type)
         {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None, Space, A, D, S, W }
+    public enum KeyCode { Space, A, D, S, W }
 
     public static class Input
     {
@@ -80,10 +80,10 @@ namespace UnityEngine
     public static class Physics2D
     {
         internal static readonly HashSet<(GameObject, GameObject)> ignored = new HashSet<(GameObject, GameObject)>();
-        public static void IgnoreCollision(Collider2D a, Collider2D b, bool ignore = true)
+        public static void IgnoreCollision(Collider2D a, Collider2D b)
         {
-            if (ignore) { ignored.Add((a.gameObject, b.gameObject)); ignored.Add((b.gameObject, a.gameObject)); }
-            else { ignored.Remove((a.gameObject, b.gameObject)); ignored.Remove((b.gameObject, a.gameObject)); }
+            ignored.Add((a.gameObject, b.gameObject));
+            ignored.Add((b.gameObject, a.gameObject));
         }
     }
 }
