@@ -57,6 +57,16 @@ public class ItalyTests : Play
     }
 
     [Fact]
+    public void Level1TheHiddenKeyCannotBePressed()
+    {
+        Run("scene ItalyScene1");
+        Refused("click Key");
+        Run("wait 1");
+        Refused("drag KeyItem Lock");
+        AssertDoorsShut();
+    }
+
+    [Fact]
     public void Level2TheBallHeldOnTheButtonOpensTheDoors()
     {
         Run("scene ItalyScene2");

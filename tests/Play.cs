@@ -17,6 +17,9 @@ public abstract class Play
         return said;
     }
 
+    // Plays a command that the Player refuses, as it refuses what a user cannot do.
+    protected void Refused(string command) => Assert.StartsWith("error", player.Run(command));
+
     protected string Show() => Run("show");
 
     protected string Scene() => Regex.Match(Show(), "(?m)^scene (\\S+)").Groups[1].Value;

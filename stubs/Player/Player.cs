@@ -56,13 +56,13 @@ namespace StandIn
                     SceneManagementStart(w[1]);
                     break;
                 case "click":
-                    var at = Named(w[1]).transform.position;
+                    var at = Shown(w[1]).transform.position;
                     Mouse(at, true, true, false);
                     Mouse(at, false, false, true);
                     Say($"clicked {w[1]}");
                     break;
                 case "drag":
-                    var from = Named(w[1]).transform.position;
+                    var from = Shown(w[1]).transform.position;
                     var target = Named(w[2]);
                     Mouse(from, true, true, false);
                     // A hand moves the mouse a little each frame: steps of at most 0.4, at least four of them.
@@ -75,7 +75,7 @@ namespace StandIn
                     Say($"dragged {w[1]} onto {w[2]}");
                     break;
                 case "hold":
-                    var spot = Named(w[1]).transform.position;
+                    var spot = Shown(w[1]).transform.position;
                     Mouse(spot, true, true, false);
                     for (int i = 1; i < Frames(w[2]); i++) Mouse(spot, false, true, false);
                     Mouse(spot, false, false, true);
@@ -149,6 +149,10 @@ namespace StandIn
         static GameObject Named(string name) =>
             Engine.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).FirstOrDefault()
             ?? throw new ArgumentException("no object named " + name);
+
+        // A player presses only what is shown.
+        static GameObject Shown(string name) =>
+            Named(name) is var go && go.activeInHierarchy ? go : throw new ArgumentException(name + " is hidden");
 
         void Say(string line) => output.AppendLine(line);
 
