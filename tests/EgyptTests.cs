@@ -59,12 +59,14 @@ public class EgyptTests : Play
     }
 
     [Fact]
-    public void Level3TheClockHandOnTheMarkOpensTheDoors()
+    public void Level3TheClockHandTiltedOntoTheMarkOpensTheDoors()
     {
-        Run("scene Egypt3", "click ClockItem", "wait 1", "tilt 1 0", "tilt 0 0");
+        Run("scene Egypt3", "click ClockItem", "wait 1");
         Assert.True(Active("Clock"));
-        PlaceOn("ClockArrow", "ClockTrigger");
-        Run("wait 2");
+        PlaceOn("ClockTrigger", "ClockArrow", -5); // a quarter turn on from the hand's tip
+        Run("tilt -1 0", "wait 0.5", "tilt 0 0", "wait 2");
+        AssertDoorsShut();
+        Run("tilt 1 0", "wait 2.5", "tilt 0 0", "wait 2");
         Assert.False(Active("Clock"));
         LeaveThroughDoors(3, "Egypt4");
     }
@@ -158,12 +160,16 @@ public class EgyptTests : Play
     public void Level10TheMirrorsLightTheAmulet()
     {
         Run("scene Egypt10", "hold MirrorLeft2 0.5");
+        Assert.True(Active("MirrorLeft2Light"));
+        Assert.False(Active("MirrorLeft1Light"));
+        // The last two mirrors in line light nothing while the beam has not reached them.
+        PlaceOn("MirrorLeft1Light", "MirrorRight1");
+        PlaceOn("MirrorRight1Light", "Amulet");
+        AssertDoorsShut();
         PlaceOn("MirrorLeft2Light", "MirrorRight2");
         PlaceOn("MirrorRight2Light", "MirrorLeft1");
-        PlaceOn("MirrorLeft1Light", "MirrorRight1");
-        Assert.True(Active("MirrorRight1Light"));
-        PlaceOn("MirrorRight1Light", "Amulet");
         Run("wait 0.5");
+        Assert.True(Active("MirrorRight1Light"));
         LeaveThroughDoors(10, "EgyptLevelsSelect");
     }
 }

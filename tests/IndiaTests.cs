@@ -78,9 +78,14 @@ public class IndiaTests : Play
         Assert.True(Active("BoardPlay"));
         for (int i = 1; i <= 3; i++)
         {
-            Run($"click Button{i}Trigger");
-            PlaceOn($"Button{i}Trigger", $"Button{i}Board");
-            Run($"click Button{i}Trigger");
+            // The slider runs between the boards; its mark stands on the way, and a touch stops it there.
+            PlaceOn("TopBoard", $"Button{i}Board", 0, 3);
+            PlaceOn("BotBoard", $"Button{i}Board", 0, -3);
+            PlaceOn($"Button{i}Trigger", $"Button{i}Board", 0, 2);
+            Run($"click Button{i}Trigger", "wait 0.2");
+            for (int f = 0; f < 100 && Math.Abs(Y($"Button{i}Board") - Y($"Button{i}Trigger")) > 0.5; f++) Run("wait 0.02");
+            Run($"click Button{i}Trigger", "wait 1");
+            Assert.InRange(Y($"Button{i}Board") - Y($"Button{i}Trigger"), -1, 1);
         }
         Assert.False(Active("Lock"));
         LeaveThroughDoors(5, "India6");
@@ -91,9 +96,10 @@ public class IndiaTests : Play
     {
         Run("scene India6", "click ClockItem");
         Assert.True(Active("ClockBoard"));
-        for (int i = 0; i < 16; i++) Run("click ClockArrow");
-        PlaceOn("8Trigger", "ClockArrow");
-        Run("wait 0.1");
+        PlaceOn("8Trigger", "ClockArrow", -4.33f, -2.5f); // eight o'clock, from the hand's tip at twelve
+        for (int i = 0; i < 15; i++) Run("click ClockArrow");
+        AssertDoorsShut();
+        Run("click ClockArrow", "wait 0.1");
         Assert.False(Active("ClockBoard"));
         LeaveThroughDoors(6, "India7");
     }

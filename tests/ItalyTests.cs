@@ -6,13 +6,6 @@ public class ItalyTests : Play
     protected override string Door => "DoorLeft";
     protected override string DoorOpen => "_leftdoorOpen";
 
-    // Puts an object some way to the right of another, where the scene's layout has it.
-    void PlaceRightOf(string name, string of, float by)
-    {
-        var at = Position(of);
-        Run($"place {name} {float.Parse(at[0]) + by} {at[1]}");
-    }
-
     [Fact]
     public void SelectOpensLevel1AfterTexasAndShowsProgress()
     {
@@ -49,7 +42,7 @@ public class ItalyTests : Play
     {
         Run("scene ItalyScene1");
         Assert.False(Active("Key"));
-        PlaceRightOf("FloorTrigger", "Vason", 3);
+        PlaceOn("FloorTrigger", "Vason", 3);
         Run("tilt 1 0", "wait 0.5", "tilt 0 0");
         Assert.True(Active("Key"));
         Run("click Key", "wait 1", "drag KeyItem Lock");
@@ -70,7 +63,7 @@ public class ItalyTests : Play
     public void Level2TheBallHeldOnTheButtonOpensTheDoors()
     {
         Run("scene ItalyScene2");
-        PlaceRightOf("RedButton", "Ball", 5);
+        PlaceOn("RedButton", "Ball", 5);
         Run("key D 0.5", "key A 0.5", "wait 4");
         Assert.True(Active("I4"));
         AssertDoorsShut();
@@ -106,11 +99,14 @@ public class ItalyTests : Play
     }
 
     [Fact]
-    public void Level5ThePizzaSlicesUprightOpenTheDoors()
+    public void Level5ThePizzaSlicesTurnedUprightOpenTheDoors()
     {
-        // The scene's starting turns are layout: here every slice is upright, so the pizza is whole.
-        Run("scene ItalyScene5", "click Pizza", "click Slice1I");
-        Assert.Contains("turned 180", Line("Slice1"));
+        Run("scene ItalyScene5", "click Pizza");
+        for (int i = 1; i <= 5; i++) TurnUpright($"Slice{i}I", $"Slice{i}");
+        Run("click Slice6I", "wait 1.5");
+        Assert.Contains("turned 270", Line("Slice6"));
+        AssertDoorsShut();
+        TurnUpright("Slice6I", "Slice6");
         Run("wait 1");
         LeaveThroughDoors(5, "ItalyScene6");
     }
@@ -129,11 +125,21 @@ public class ItalyTests : Play
     }
 
     [Fact]
-    public void Level7TheBallRolledToTheEndOpensTheDoors()
+    public void Level7TheBallSteeredByTiltToTheEndOpensTheDoors()
     {
         Run("scene ItalyScene7");
-        PlaceRightOf("FinishLevel", "Ball", 2);
-        Run("key D 1.2");
+        var start = Position("Ball");
+        Run("tilt 0 1", "wait 0.5", "tilt 0 0");
+        Assert.Equal(start, Position("Ball"));
+        // Each marker the ball touches hands the tilt to the next stretch of the way.
+        PlaceOn("Collider1A", "Ball", 1.5f);
+        Run("key D 0.6");
+        PlaceOn("Collider2A", "Ball", 0, 3);
+        Run("tilt 0 1", "wait 0.5", "tilt 0 0");
+        PlaceOn("Collider3A", "Ball", 3);
+        Run("tilt 1 0", "wait 0.5", "tilt 0 0");
+        PlaceOn("FinishLevel", "Ball", 0, -3);
+        Run("tilt 0 -1", "wait 0.5", "tilt 0 0");
         Assert.False(Active("Armory"));
         LeaveThroughDoors(7, "ItalyScene8");
     }

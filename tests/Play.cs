@@ -75,6 +75,15 @@ public abstract class Play
         Assert.Contains("muted", Line(music));
     }
 
-    // Puts an object where the scene's layout would bring it: onto another object.
-    protected string PlaceOn(string name, string target) => Run($"place {name} {string.Join(" ", Position(target))}");
+    protected float Y(string name) => float.Parse(Position(name)[1], System.Globalization.CultureInfo.InvariantCulture);
+
+    // Puts an object where the scene's layout would bring it: onto another object, or that far from it.
+    protected void PlaceOn(string name, string target, float dx = 0, float dy = 0) =>
+        Run(FormattableString.Invariant($"place {name} {X(target) + dx} {Y(target) + dy}"));
+
+    // Clicks a piece's button a quarter turn at a time until the piece stands upright.
+    protected void TurnUpright(string button, string piece)
+    {
+        for (int i = 0; i < 4 && Line(piece).Contains(" turned "); i++) Run("click " + button);
+    }
 }

@@ -43,13 +43,15 @@ public class TexasTests : Play
         AssertMusicOnlyInTheLevels("TexasScenesSelect", "TexasMusic", "TexasScene8");
 
     [Fact]
-    public void Level1ThePipesUprightOpenTheDoors()
+    public void Level1ThePipesTurnedUprightOpenTheDoors()
     {
-        // The scene's starting turns are layout: here every pipe stands upright, so the way is open.
-        Run("scene TexasScene1", "click P1");
-        Assert.Contains("turned 180", Line("P1"));
-        Run("click P1", "click P1");
-        Assert.DoesNotContain("turned", Line("P1"));
+        Run("scene TexasScene1");
+        for (int i = 1; i <= 23; i++) TurnUpright($"P{i}", $"P{i}");
+        Run("click P24", "wait 1.5");
+        AssertDoorsShut();
+        TurnUpright("P24", "P24");
+        Run("wait 1");
+        Assert.False(Active("Parts"));
         LeaveThroughDoors(1, "TexasScene2");
     }
 
@@ -64,17 +66,19 @@ public class TexasTests : Play
     }
 
     [Fact]
-    public void Level3TheWheelSpokesInPlaceRepairTheCart()
+    public void Level3TheWheelSpokesTurnedIntoPlaceRepairTheCart()
     {
         Run("scene TexasScene3", "click Desk1");
         Assert.DoesNotContain("turned", Line("Desk1"));
-        Run("click WheelItem", "click Desk1");
-        Assert.Contains("turned 10", Line("Desk1"));
+        Run("click WheelItem");
         for (int i = 1; i <= 10; i++)
         {
-            PlaceOn("WheelTrigger", $"Desk{i}");
-            PlaceOn($"Desk{i}Trigger", $"Desk{i}");
-            Run("wait 0.1");
+            // The spoke's end fits the hub and its slot a quarter turn on.
+            PlaceOn("WheelTrigger", $"Desk{i}", -5);
+            PlaceOn($"Desk{i}Trigger", $"Desk{i}", -5);
+            Run($"click Desk{i}");
+            Assert.False(Active($"Desk{i}Item"));
+            for (int c = 0; c < 9 && !Active($"Desk{i}Item"); c++) Run($"click Desk{i}");
         }
         Run("wait 2.5");
         Assert.False(Active("Cart"));
@@ -82,11 +86,16 @@ public class TexasTests : Play
     }
 
     [Fact]
-    public void Level4TheGlassesPouredOpenTheDoors()
+    public void Level4TheGlassesPouredUnderTheVodkaOpenTheDoors()
     {
-        // The pour animation's states are assets: with none set, each glass counts as poured.
-        Run("scene TexasScene4", "wait 0.5");
-        Assert.True(Active("WhiskyItem3"));
+        Run("scene TexasScene4");
+        Refused("state whisky1 poured");
+        // The glasses stand in a row on the table, the vodka over its end; a tilt slides them along.
+        for (int i = 1; i <= 3; i++) Run($"place Glass{i} {500 + 3 * i} 500");
+        Run("place VodkaTrigger 512 500");
+        foreach (var glass in "321")
+            Run("tilt 1 0", "wait 0.15", "tilt 0 0", $"state whisky{glass} poured");
+        Run("wait 0.5");
         Assert.False(Active("Vodka"));
         LeaveThroughDoors(4, "TexasScene5");
     }

@@ -104,7 +104,10 @@ namespace StandIn
                     Say($"tilted to {w[1]} {w[2]}");
                     break;
                 case "state":
-                    Named(w[1]).GetComponent<Animator>().state = w[2];
+                    // A paused animation stays where it is.
+                    var animator = Named(w[1]).GetComponent<Animator>();
+                    if (animator.speed == 0) throw new ArgumentException($"{w[1]}'s animation is paused");
+                    animator.state = w[2];
                     Engine.Frame();
                     Say($"{w[1]} is in state {w[2]}");
                     break;

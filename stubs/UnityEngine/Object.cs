@@ -40,6 +40,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool active = true, kept;
         internal string[] scripts = new string[0];
+        internal Vector3 offset; // the trigger box's offset from the position, as Collider2D.offset
         public Transform transform { get; }
         public string tag { get; set; } = "Untagged";
 
@@ -106,10 +107,12 @@ namespace UnityEngine
         }
 
         // Moves in the object's own space: the step turns with the object's z angle.
-        public void Translate(Vector3 by)
+        public void Translate(Vector3 by) => position += Turned(by);
+
+        internal Vector3 Turned(Vector3 by)
         {
             double a = rotation.eulerAngles.z * Math.PI / 180;
-            position += new Vector3((float)(by.x * Math.Cos(a) - by.y * Math.Sin(a)), (float)(by.x * Math.Sin(a) + by.y * Math.Cos(a)), by.z);
+            return new Vector3((float)(by.x * Math.Cos(a) - by.y * Math.Sin(a)), (float)(by.x * Math.Sin(a) + by.y * Math.Cos(a)), by.z);
         }
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
     }
