@@ -42,9 +42,11 @@ public class JapanTests : Play
         AssertMusicOnlyInTheLevels("JapanLevelsSelect", "JapanMusic", "JapanLevel4");
 
     [Fact]
-    public void Level1AMismatchTurnsTheCardsBack()
+    public void Level1TheSameCardTwiceIsNoPairAndAMismatchTurnsTheCardsBack()
     {
-        Run("scene JapanLevel1", "call Japan1Controller Card1", "call Japan1Controller Card2Clone", "wait 0.3");
+        Run("scene JapanLevel1", "call Japan1Controller Card1", "call Japan1Controller Card1", "wait 0.3");
+        Assert.True(Active("Card1CloneButton"));
+        Run("call Japan1Controller Card2Clone", "wait 0.3");
         Assert.True(Active("Card1Button"));
         Assert.Contains("sprite JapanScene/Level1/CardBack", Line("Card1Button"));
         AssertDoorsShut();

@@ -230,6 +230,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card1()
     {
+        if (Card1Button.image.sprite == Card1Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 1;
@@ -237,6 +238,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card1Clone()
     {
+        if (Card1CloneButton.image.sprite == Card1Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 1;
@@ -244,6 +246,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card2()
     {
+        if (Card2Button.image.sprite == Card2Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 2;
@@ -251,6 +254,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card2Clone()
     {
+        if (Card2CloneButton.image.sprite == Card2Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 2;
@@ -258,6 +262,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card3()
     {
+        if (Card3Button.image.sprite == Card3Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 3;
@@ -265,6 +270,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card3Clone()
     {
+        if (Card3CloneButton.image.sprite == Card3Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 3;
@@ -272,6 +278,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card4()
     {
+        if (Card4Button.image.sprite == Card4Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 4;
@@ -279,6 +286,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card4Clone()
     {
+        if (Card4CloneButton.image.sprite == Card4Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 4;
@@ -286,6 +294,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card5()
     {
+        if (Card5Button.image.sprite == Card5Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 5;
@@ -293,6 +302,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card5Clone()
     {
+        if (Card5CloneButton.image.sprite == Card5Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 5;
@@ -300,6 +310,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card6()
     {
+        if (Card6Button.image.sprite == Card6Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 6;
@@ -307,6 +318,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
     }
     public void Card6Clone()
     {
+        if (Card6CloneButton.image.sprite == Card6Sprite) return;
         JapanMainSource.clip = CardPick;
         JapanMainSource.Play();
         CheckString += 6;
