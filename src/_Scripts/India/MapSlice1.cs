@@ -20,7 +20,7 @@ public class MapSlice1 : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D coll)
 	{
-		if (coll.gameObject.name == "Slice1" && this.gameObject.name == "Slice1Item" && Input.GetMouseButtonUp (0)) 
+		if (coll.gameObject.name == "Slice1" && this.gameObject.name == "Slice1Item" && !Input.GetMouseButton (0)) 
 		{
 			IndiaMainSource.clip = Paper;
 			IndiaMainSource.Play ();

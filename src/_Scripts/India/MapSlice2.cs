@@ -20,7 +20,7 @@ public class MapSlice2 : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D coll)
 	{
-		if (coll.gameObject.name == "Slice2" && this.gameObject.name == "Slice2Item" && Input.GetMouseButtonUp (0)) 
+		if (coll.gameObject.name == "Slice2" && this.gameObject.name == "Slice2Item" && !Input.GetMouseButton (0)) 
 		{
 			IndiaMainSource.clip = Paper;
 			IndiaMainSource.Play ();

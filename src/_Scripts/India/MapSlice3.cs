@@ -20,7 +20,7 @@ public class MapSlice3 : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D coll)
 	{
-		if (coll.gameObject.name == "Slice3" && this.gameObject.name == "Slice3Item" && Input.GetMouseButtonUp (0)) 
+		if (coll.gameObject.name == "Slice3" && this.gameObject.name == "Slice3Item" && !Input.GetMouseButton (0)) 
 		{
 			IndiaMainSource.clip = Paper;
 			IndiaMainSource.Play ();

@@ -20,7 +20,7 @@ public class MapSlice4 : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D coll)
 	{
-		if (coll.gameObject.name == "Slice4" && this.gameObject.name == "Slice4Item" && Input.GetMouseButtonUp (0)) 
+		if (coll.gameObject.name == "Slice4" && this.gameObject.name == "Slice4Item" && !Input.GetMouseButton (0)) 
 		{
 			IndiaMainSource.clip = Paper;
 			IndiaMainSource.Play ();

@@ -20,7 +20,7 @@ public class MapSlice5 : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D coll)
 	{
-		if (coll.gameObject.name == "Slice5" && this.gameObject.name == "Slice5Item" && Input.GetMouseButtonUp (0)) 
+		if (coll.gameObject.name == "Slice5" && this.gameObject.name == "Slice5Item" && !Input.GetMouseButton (0)) 
 		{
 			IndiaMainSource.clip = Paper;
 			IndiaMainSource.Play ();

@@ -26,7 +26,7 @@ public class Slice1Trigger : MonoBehaviour {
     }
 
     void OnTriggerStay2D(Collider2D coll) {
-        if (coll.gameObject.name == "Slice1" && Input.GetMouseButtonUp(0)) {
+        if (coll.gameObject.name == "Slice1" && !Input.GetMouseButton(0)) {
             EgyptSourceDoors.clip = SliceInput;
             EgyptSourceDoors.Play();
             gameObject.SetActive(false);

@@ -24,7 +24,7 @@ public class Slice3Trigger : MonoBehaviour {
 
 	}
     void OnTriggerStay2D(Collider2D coll) {
-        if (coll.gameObject.name == "Slice3" && Input.GetMouseButtonUp(0)) {
+        if (coll.gameObject.name == "Slice3" && !Input.GetMouseButton(0)) {
             EgyptSourceDoors.clip = SliceInput;
             EgyptSourceDoors.Play();
             gameObject.SetActive(false);

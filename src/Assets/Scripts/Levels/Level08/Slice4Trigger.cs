@@ -23,7 +23,7 @@ public class Slice4Trigger : MonoBehaviour {
 
     }
     void OnTriggerStay2D(Collider2D coll) {
-        if (coll.gameObject.name == "Slice4" && Input.GetMouseButtonUp(0)) {
+        if (coll.gameObject.name == "Slice4" && !Input.GetMouseButton(0)) {
             EgyptSourceDoors.clip = SliceInput;
             EgyptSourceDoors.Play();
             gameObject.SetActive(false);

@@ -25,7 +25,7 @@ public class Slice5Trigger : MonoBehaviour {
 
     }
     void OnTriggerStay2D(Collider2D coll) {
-        if (coll.gameObject.name == "Slice5" &&  Input.GetMouseButtonUp(0)) {
+        if (coll.gameObject.name == "Slice5" &&  !Input.GetMouseButton(0)) {
             EgyptSourceDoors.clip = SliceInput;
             EgyptSourceDoors.Play();
             gameObject.SetActive(false);
