@@ -101,6 +101,8 @@ public class IndiaTests : Play
         AssertDoorsShut();
         Run("click ClockArrow", "wait 0.1");
         Assert.False(Active("ClockBoard"));
+        Run("click Doors", "wait 0.5"); // the finish sound plays once: the doors' sound is not played over
+        Assert.Contains("audio Audio/Sound/India/IndiaDoors", Line("IndiaMainSource"));
         LeaveThroughDoors(6, "India7");
     }
 

@@ -13,7 +13,7 @@ public class ClockTriggerCheck : MonoBehaviour
         IndiaMainSource = GameObject.Find("IndiaMainSource").GetComponent<AudioSource>();
     }
 
-    void OnTriggerStay2D(Collider2D coll)
+    void OnTriggerEnter2D(Collider2D coll)
     {
         if (coll.gameObject.name == "8Trigger")
         {
