@@ -4,6 +4,7 @@ public class ButtonTrigger3Board : MonoBehaviour
 {
     public bool down;
     public bool up;
+    bool onButton;
 
     void Start()
     {
@@ -19,6 +20,13 @@ public class ButtonTrigger3Board : MonoBehaviour
         if (down == true)
         {
             DownGO();
+        }
+        if (onButton && Input.GetMouseButtonDown(0))
+        {
+            up = false;
+            down = false;
+
+            GameObject.Find("India5Controll").GetComponent<India5Controll>().But3 = true;
         }
     }
 
@@ -51,13 +59,15 @@ public class ButtonTrigger3Board : MonoBehaviour
     {
         if (coll.gameObject.name == "Button3Trigger")
         {
-            if (Input.GetMouseButtonDown(0))
-            {
-                up = false;
-                down = false;
+            onButton = true;
+        }
+    }
 
-                GameObject.Find("India5Controll").GetComponent<India5Controll>().But3 = true;
-            }
+    void OnTriggerExit2D(Collider2D coll)
+    {
+        if (coll.gameObject.name == "Button3Trigger")
+        {
+            onButton = false;
         }
     }
 
