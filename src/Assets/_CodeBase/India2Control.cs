@@ -150,10 +150,10 @@ public class India2Controll : MonoBehaviour, ILevelControll {
 				followRed = false;
 				followGreen = true;
 			}
-			
-			if (Input.GetMouseButtonUp (0)) {
-				followGreen = false;
-			}
+		}
+		
+		if (Input.GetMouseButtonUp (0)) {
+			followGreen = false;
 		}
 		
 		if (followGreen) {
@@ -174,10 +174,10 @@ public class India2Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play ();
 				followRed = true;
 			}
-			
-			if (Input.GetMouseButtonUp (0)) {
-				followRed = false;
-			}
+		}
+		
+		if (Input.GetMouseButtonUp (0)) {
+			followRed = false;
 		}
 		
 		if (followRed) {
@@ -197,10 +197,10 @@ public class India2Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play ();
 				followYellow = true;
 			}
-			
-			if (Input.GetMouseButtonUp (0)) {
-				followYellow = false;
-			}
+		}
+		
+		if (Input.GetMouseButtonUp (0)) {
+			followYellow = false;
 		}
 		
 		if (followYellow) {
