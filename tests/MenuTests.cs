@@ -61,6 +61,18 @@ public class MenuTests : Play
         Assert.DoesNotContain("muted", Line("MenuMusic"));
     }
 
+    // Unity attaches a script to a scene's object only from a file named after its class.
+    [Fact]
+    public void EveryScriptTheScenesNameStandsInAFileOfItsName()
+    {
+        var root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "Escape.slnx"))) root = Path.GetDirectoryName(root);
+        var files = Directory.GetFiles(Path.Combine(root, "src"), "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension).ToHashSet();
+        var scripts = File.ReadLines(Path.Combine(root, "stubs", "scenes.txt")).Where(l => !l.StartsWith("#"))
+            .SelectMany(l => l.Split(' ', StringSplitOptions.RemoveEmptyEntries).Skip(2)).Where(w => !w.Contains('='));
+        Assert.Empty(scripts.Where(s => !files.Contains(s)).Distinct());
+    }
+
     [Fact]
     public void StartScreenSlidesLeftAtSevenUnitsASecond()
     {
