@@ -148,11 +148,11 @@ public class Texas5Controll : MonoBehaviour, ILevelControll
             {
                 siggaretItemBool = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                siggaretItemBool = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            siggaretItemBool = false;
         }
 
 
@@ -176,11 +176,11 @@ public class Texas5Controll : MonoBehaviour, ILevelControll
             {
                 matchesItemBool = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                matchesItemBool = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            matchesItemBool = false;
         }
 
 

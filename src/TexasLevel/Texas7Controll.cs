@@ -190,10 +190,10 @@ public class Texas7Controll : MonoBehaviour, ILevelControll
             {
                 RevolverItemFollow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                RevolverItemFollow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            RevolverItemFollow = false;
         }
 
         if (RevolverItemFollow)

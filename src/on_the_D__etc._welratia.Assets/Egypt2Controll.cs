@@ -63,11 +63,11 @@ public class Egypt2Controll : MonoBehaviour, ILevelControll {
             {
                 follow = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                follow = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            follow = false;
         }
 
         if (follow == true)

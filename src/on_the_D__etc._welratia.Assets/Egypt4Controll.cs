@@ -70,11 +70,11 @@ public class Egypt4Controll : MonoBehaviour, ILevelControll {
             {
                 follow = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                follow = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            follow = false;
         }
 
         if (follow == true)

@@ -169,10 +169,10 @@ public class Japan10Controll : MonoBehaviour, ILevelControll
             {
                 brushfollow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                brushfollow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            brushfollow = false;
         }
         if (brushfollow)
         {

@@ -61,10 +61,10 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
             {
                 followBody = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followBody = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followBody = false;
         }
 
         if (followBody)
@@ -84,10 +84,10 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
             {
                 followSword = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followSword = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followSword = false;
         }
 
         if (followSword)
@@ -107,10 +107,10 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
             {
                 followRightHand = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followRightHand = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followRightHand = false;
         }
 
         if (followRightHand)
@@ -130,10 +130,10 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
             {
                 followLeftHand = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followLeftHand = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followLeftHand = false;
         }
 
         if (followLeftHand)
@@ -153,10 +153,10 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
             {
                 followHelmet = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followHelmet = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followHelmet = false;
         }
 
         if (followHelmet)

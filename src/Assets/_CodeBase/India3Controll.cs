@@ -74,10 +74,10 @@ public class India3Controll : MonoBehaviour, ILevelControll {
 			if (Input.GetMouseButtonDown (0)) {
 				followRedBall = true;
 			}
-			
-			if (Input.GetMouseButtonUp (0)) {
-				followRedBall = false;
-			}
+		}
+		
+		if (Input.GetMouseButtonUp (0)) {
+			followRedBall = false;
 		}
 		
 		if (followRedBall) {

@@ -79,11 +79,11 @@ public class India8Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play();
 				red1follow = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				red1follow = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			red1follow = false;
 		}
 		
 		if(red1follow)
@@ -105,11 +105,11 @@ public class India8Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play();
 				red2follow = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				red2follow = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			red2follow = false;
 		}
 		
 		if(red2follow)
@@ -130,11 +130,11 @@ public class India8Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play();
 				bluefollow = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				bluefollow = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			bluefollow = false;
 		}
 		
 		if(bluefollow)
@@ -155,11 +155,11 @@ public class India8Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play();
 				greenfollow = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				greenfollow = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			greenfollow = false;
 		}
 		
 		if(greenfollow)

@@ -77,11 +77,11 @@ public class India9Controll : MonoBehaviour, ILevelControll {
 				IndiaMainSource.Play();
 				SildersFollow = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				SildersFollow = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			SildersFollow = false;
 		}
 			
 		if(SildersFollow)
@@ -101,11 +101,11 @@ public class India9Controll : MonoBehaviour, ILevelControll {
 			{
 				LiikaFollow = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				LiikaFollow = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			LiikaFollow = false;
 		}
 		
 		if(LiikaFollow)

@@ -95,11 +95,11 @@ public class Italy1Controll : MonoBehaviour, ILevelControll {
 			{
 				followItem = true;
 			}
-			
-			if(Input.GetMouseButtonUp(0))
-			{
-				followItem = false;
-			}
+		}
+		
+		if(Input.GetMouseButtonUp(0))
+		{
+			followItem = false;
 		}
 		
 		if(followItem)

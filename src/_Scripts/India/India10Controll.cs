@@ -70,10 +70,10 @@ public class India10Controll : MonoBehaviour, ILevelControll
 				IndiaMainSource.clip = PickItem; IndiaMainSource.Play ();
 				follow1 = true;
 			}
-			if (Input.GetMouseButtonUp (0)) 
-			{
-				follow1 = false;
-			}
+		}
+		if (Input.GetMouseButtonUp (0)) 
+		{
+			follow1 = false;
 		}
 		if (follow1) 
 		{
@@ -92,10 +92,10 @@ public class India10Controll : MonoBehaviour, ILevelControll
 				IndiaMainSource.clip = PickItem; IndiaMainSource.Play ();
 				follow2 = true;
 			}
-			if (Input.GetMouseButtonUp (0)) 
-			{
-				follow2 = false;
-			}
+		}
+		if (Input.GetMouseButtonUp (0)) 
+		{
+			follow2 = false;
 		}
 		if (follow2) 
 		{
@@ -114,10 +114,10 @@ public class India10Controll : MonoBehaviour, ILevelControll
 				IndiaMainSource.clip = PickItem; IndiaMainSource.Play ();
 				follow3 = true;
 			}
-			if (Input.GetMouseButtonUp (0)) 
-			{
-				follow3 = false;
-			}
+		}
+		if (Input.GetMouseButtonUp (0)) 
+		{
+			follow3 = false;
 		}
 		if (follow3) 
 		{
@@ -136,10 +136,10 @@ public class India10Controll : MonoBehaviour, ILevelControll
 				IndiaMainSource.clip = PickItem; IndiaMainSource.Play ();
 				follow4 = true;
 			}
-			if (Input.GetMouseButtonUp (0)) 
-			{
-				follow4 = false;
-			}
+		}
+		if (Input.GetMouseButtonUp (0)) 
+		{
+			follow4 = false;
 		}
 		if (follow4) 
 		{
@@ -158,10 +158,10 @@ public class India10Controll : MonoBehaviour, ILevelControll
 				IndiaMainSource.clip = PickItem; IndiaMainSource.Play ();
 				follow5 = true;
 			}
-			if (Input.GetMouseButtonUp (0)) 
-			{
-				follow5 = false;
-			}
+		}
+		if (Input.GetMouseButtonUp (0)) 
+		{
+			follow5 = false;
 		}
 		if (follow5) 
 		{

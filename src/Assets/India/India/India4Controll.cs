@@ -207,11 +207,11 @@ public class India4Controll : MonoBehaviour, ILevelControll
             {
                 followKey1Item = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                followKey1Item = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followKey1Item = false;
         }
 
         if (followKey1Item)
@@ -230,11 +230,11 @@ public class India4Controll : MonoBehaviour, ILevelControll
             {
                 followKey2Item = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                followKey2Item = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followKey2Item = false;
         }
         if (followKey2Item)
         {
@@ -251,11 +251,11 @@ public class India4Controll : MonoBehaviour, ILevelControll
             {
                 followKey3Item = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                followKey3Item = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followKey3Item = false;
         }
 
         if (followKey3Item)
@@ -273,11 +273,11 @@ public class India4Controll : MonoBehaviour, ILevelControll
             {
                 followLomItem = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                followLomItem = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followLomItem = false;
         }
 
         if (followLomItem)

@@ -86,11 +86,11 @@ public class India5Controll : MonoBehaviour, ILevelControll
             {
                 screwFollow = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0))
-            {
-                screwFollow = false;
-            }
+        if (Input.GetMouseButtonUp(0))
+        {
+            screwFollow = false;
         }
 
         if (screwFollow)

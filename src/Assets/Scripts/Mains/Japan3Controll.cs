@@ -222,10 +222,10 @@ public class Japan3Controll : MonoBehaviour, ILevelControll
             {
                 followSalItem = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followSalItem = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followSalItem = false;
         }
 
         if (followSalItem)
@@ -244,10 +244,10 @@ public class Japan3Controll : MonoBehaviour, ILevelControll
             {
                 followChikenItem = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followChikenItem = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followChikenItem = false;
         }
 
         if (followChikenItem)
@@ -267,10 +267,10 @@ public class Japan3Controll : MonoBehaviour, ILevelControll
             {
                 followSalatItem = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followSalatItem = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followSalatItem = false;
         }
 
         if (followSalatItem)
@@ -289,10 +289,10 @@ public class Japan3Controll : MonoBehaviour, ILevelControll
             {
                 followPastaItem = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                followPastaItem = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            followPastaItem = false;
         }
 
         if (followPastaItem)

@@ -158,7 +158,7 @@ public class Egypt5Controll : MonoBehaviour, ILevelControll
         bool brick4 = Brick4.GetComponent<SpriteRenderer>().bounds.Contains(mousePosition);
 
         //1
-        if (brick1) { if (Input.GetMouseButtonDown(0)) { follow1 = true; } if (Input.GetMouseButtonUp(0)) { follow1 = false; } }
+        if (brick1) { if (Input.GetMouseButtonDown(0)) { follow1 = true; } } if (Input.GetMouseButtonUp(0)) { follow1 = false; }
 
         if (follow1) { Brick1.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f); }
 
@@ -167,7 +167,7 @@ public class Egypt5Controll : MonoBehaviour, ILevelControll
             Brick1.transform.position = Inventory1Pos;
         }
         //2
-        if (brick2) { if (Input.GetMouseButtonDown(0)) { follow2 = true; } if (Input.GetMouseButtonUp(0)) { follow2 = false; } }
+        if (brick2) { if (Input.GetMouseButtonDown(0)) { follow2 = true; } } if (Input.GetMouseButtonUp(0)) { follow2 = false; }
 
         if (follow2) { Brick2.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f); }
 
@@ -177,7 +177,7 @@ public class Egypt5Controll : MonoBehaviour, ILevelControll
         }
 
         //3
-        if (brick3) { if (Input.GetMouseButtonDown(0)) { follow3 = true; } if (Input.GetMouseButtonUp(0)) { follow3 = false; } }
+        if (brick3) { if (Input.GetMouseButtonDown(0)) { follow3 = true; } } if (Input.GetMouseButtonUp(0)) { follow3 = false; }
 
         if (follow3) { Brick3.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f); }
 
@@ -186,7 +186,7 @@ public class Egypt5Controll : MonoBehaviour, ILevelControll
             Brick3.transform.position = Inventory3Pos;
         }
         //4
-        if (brick4) { if (Input.GetMouseButtonDown(0)) { follow4 = true; } if (Input.GetMouseButtonUp(0)) { follow4 = false; } }
+        if (brick4) { if (Input.GetMouseButtonDown(0)) { follow4 = true; } } if (Input.GetMouseButtonUp(0)) { follow4 = false; }
 
         if (follow4) { Brick4.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f); }
 

@@ -78,10 +78,10 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             if (Input.GetMouseButtonDown(0)) {
                 follow1 = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0)) {
-                follow1 = false;
-            }
+        if (Input.GetMouseButtonUp(0)) {
+            follow1 = false;
         }
         if (follow1) {
             Slice1Item.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f);
@@ -96,10 +96,10 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             if (Input.GetMouseButtonDown(0)) {
                 follow2 = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0)) {
-                follow2 = false;
-            }
+        if (Input.GetMouseButtonUp(0)) {
+            follow2 = false;
         }
         if (follow2) {
             Slice2Item.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f);
@@ -115,10 +115,10 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             if (Input.GetMouseButtonDown(0)) {
                 follow3 = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0)) {
-                follow3 = false;
-            }
+        if (Input.GetMouseButtonUp(0)) {
+            follow3 = false;
         }
         if (follow3) {
             Slice3Item.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f);
@@ -133,10 +133,10 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             if (Input.GetMouseButtonDown(0)) {
                 follow4 = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0)) {
-                follow4 = false;
-            }
+        if (Input.GetMouseButtonUp(0)) {
+            follow4 = false;
         }
         if (follow4) {
             Slice4Item.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f);
@@ -151,10 +151,10 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             if (Input.GetMouseButtonDown(0)) {
                 follow5 = true;
             }
+        }
 
-            if (Input.GetMouseButtonUp(0)) {
-                follow5 = false;
-            }
+        if (Input.GetMouseButtonUp(0)) {
+            follow5 = false;
         }
         if (follow5) {
             Slice5Item.transform.position = new Vector3(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y, 0f);

@@ -160,11 +160,11 @@ public class Japan6Controll : MonoBehaviour, ILevelControll {
 			if (Input.GetMouseButtonDown (0)) { 
 				followVaseBlueItem = true; 
 			} 
-
-			if (Input.GetMouseButtonUp (0)) { 
-				followVaseBlueItem = false; 
-			} 
 		}
+
+		if (Input.GetMouseButtonUp (0)) { 
+			followVaseBlueItem = false; 
+		} 
 
 		if (followVaseBlueItem) {
 			VaseBlueItem.transform.position = new Vector3 (Camera.main.ScreenToWorldPoint (Input.mousePosition).x, Camera.main.ScreenToWorldPoint (Input.mousePosition).y, 0f); 
@@ -178,11 +178,11 @@ public class Japan6Controll : MonoBehaviour, ILevelControll {
 			if (Input.GetMouseButtonDown (0)) { 
 				followVaseFlowerItem = true; 
 			} 
-
-			if (Input.GetMouseButtonUp (0)) { 
-				followVaseFlowerItem = false; 
-			} 
 		}
+
+		if (Input.GetMouseButtonUp (0)) { 
+			followVaseFlowerItem = false; 
+		} 
 		if (followVaseFlowerItem) {
 			VaseFlowerItem.transform.position = new Vector3 (Camera.main.ScreenToWorldPoint (Input.mousePosition).x, Camera.main.ScreenToWorldPoint (Input.mousePosition).y, 0f); 
 		}
@@ -194,11 +194,11 @@ public class Japan6Controll : MonoBehaviour, ILevelControll {
 			if (Input.GetMouseButtonDown (0)) { 
 				followVaseWhiteItem = true; 
 			} 
-
-			if (Input.GetMouseButtonUp (0)) { 
-				followVaseWhiteItem = false; 
-			} 
 		}
+
+		if (Input.GetMouseButtonUp (0)) { 
+			followVaseWhiteItem = false; 
+		} 
 		if (followVaseWhiteItem) {
 			VaseWhiteItem.transform.position = new Vector3 (Camera.main.ScreenToWorldPoint (Input.mousePosition).x, Camera.main.ScreenToWorldPoint (Input.mousePosition).y, 0f); 
 		}
@@ -210,11 +210,11 @@ public class Japan6Controll : MonoBehaviour, ILevelControll {
 			if (Input.GetMouseButtonDown (0)) { 
 				followVaseRedItem = true; 
 			} 
-
-			if (Input.GetMouseButtonUp (0)) { 
-				followVaseRedItem = false; 
-			} 
 		}
+
+		if (Input.GetMouseButtonUp (0)) { 
+			followVaseRedItem = false; 
+		} 
 		if (followVaseRedItem) {
 			VaseRedItem.transform.position = new Vector3 (Camera.main.ScreenToWorldPoint (Input.mousePosition).x, Camera.main.ScreenToWorldPoint (Input.mousePosition).y, 0f); 
 		}

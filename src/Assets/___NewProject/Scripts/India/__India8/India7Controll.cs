@@ -137,10 +137,10 @@ public class India7Controll : MonoBehaviour, ILevelControll
             {
                 Gold1Follow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                Gold1Follow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            Gold1Follow = false;
         }
         if (Gold1Follow == true)
         {
@@ -157,10 +157,10 @@ public class India7Controll : MonoBehaviour, ILevelControll
             {
                 Gold2Follow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                Gold2Follow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            Gold2Follow = false;
         }
         if (Gold2Follow == true)
         {
@@ -177,10 +177,10 @@ public class India7Controll : MonoBehaviour, ILevelControll
             {
                 BlueDiamond1Follow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                BlueDiamond1Follow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            BlueDiamond1Follow = false;
         }
         if (BlueDiamond1Follow == true)
         {
@@ -197,10 +197,10 @@ public class India7Controll : MonoBehaviour, ILevelControll
             {
                 BlueDiamond2Follow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                BlueDiamond2Follow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            BlueDiamond2Follow = false;
         }
         if (BlueDiamond2Follow == true)
         {
@@ -217,10 +217,10 @@ public class India7Controll : MonoBehaviour, ILevelControll
             {
                 RedDiamond1Follow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                RedDiamond1Follow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            RedDiamond1Follow = false;
         }
         if (RedDiamond1Follow == true)
         {
@@ -237,10 +237,10 @@ public class India7Controll : MonoBehaviour, ILevelControll
             {
                 RedDiamond2Follow = true;
             }
-            if (Input.GetMouseButtonUp(0))
-            {
-                RedDiamond2Follow = false;
-            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            RedDiamond2Follow = false;
         }
         if (RedDiamond2Follow == true)
         {
