@@ -23,7 +23,7 @@ public class RevolverUseTrigger : MonoBehaviour
         RevolverShoot = Resources.Load<AudioClip>("Audio/Sound/Texas/RevolverShoot");
     }
 
-    void OnTriggerStay2D(Collider2D coll)
+    void OnTriggerEnter2D(Collider2D coll)
     {
         CanUse = GameObject.Find("Texas7Controll").GetComponent<Texas7Controll>().InputCanUse;
 
