@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using System.Xml.Serialization;
-using UnityEngine.Rendering;
-using System.Security.Cryptography;
 
 public class BricksTrigger : MonoBehaviour
 {

@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using System;
-using System.Xml.Serialization;
-using UnityEngine.Rendering;
-using System.Security.Cryptography;
 
 public class Egypt5Controll : MonoBehaviour, ILevelControll
 {

@@ -2,10 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using System;
-using System.Xml.Serialization;
-using UnityEngine.Rendering;
-using System.Security.Cryptography;
-using UnityEngine.Tilemaps;
 
 public class Egypt6Controller : MonoBehaviour, ILevelControll
 {
