@@ -1,8 +1,6 @@
-using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Audio;
 
 public class MenuControll : MonoBehaviour 
 {
