@@ -82,7 +82,7 @@ public class Texas6Controll : MonoBehaviour, ILevelControll
 
         for (int i = 0; i < ObjectsPooledCount; i++)
         {
-            GameObject Sheriff = Instantiate(SpawnObject, new Vector3(0, 15, 0), Quaternion.identity) as GameObject;
+            GameObject Sheriff = Instantiate(SpawnObject, new Vector3(0, 15, 0), Quaternion.identity);
             ObjectList.Add(Sheriff);
 
             Sheriff.gameObject.SetActive(false);

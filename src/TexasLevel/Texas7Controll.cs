@@ -132,9 +132,9 @@ public class Texas7Controll : MonoBehaviour, ILevelControll
 
         #region Предметы
 
-        bool rev = Revolver.GetComponent<SpriteRenderer>().bounds.Contains(target);
+        bool onRevolver = Revolver.GetComponent<SpriteRenderer>().bounds.Contains(target);
 
-        if (rev && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        if (onRevolver && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             TexasSource.clip = MenuButton;
             TexasSource.Play();
@@ -143,9 +143,9 @@ public class Texas7Controll : MonoBehaviour, ILevelControll
             Invoke("OffRevolver", 1f);
         }
 
-        bool bul = Bullet.GetComponent<SpriteRenderer>().bounds.Contains(target);
+        bool onBullet = Bullet.GetComponent<SpriteRenderer>().bounds.Contains(target);
 
-        if (bul && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        if (onBullet && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             TexasSource.clip = MenuButton;
             TexasSource.Play();

@@ -25,13 +25,14 @@ namespace UnityEngine
             if (go) go.kept = true;
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var copy = Engine.Make(((GameObject)original).name + "(Clone)", ((GameObject)original).scripts);
+            var source = (GameObject)(Object)original;
+            var copy = Engine.Make(source.name + "(Clone)", source.scripts);
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             Engine.Activate(copy);
-            return copy;
+            return (T)(Object)copy;
         }
     }
 

@@ -89,96 +89,86 @@ public class Texas2Controll : MonoBehaviour, ILevelControll
     {
         Vector2 mpos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
-        bool mr = Revolver.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool mrr = Bullet.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onRevolver = Revolver.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBullet = Bullet.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
 
 
-        bool b1o = Bottle1.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b2o = Bottle2.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b3o = Bottle3.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b4o = Bottle4.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b5o = Bottle5.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b6o = Bottle6.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b7o = Bottle7.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
-        bool b8o = Bottle8.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle1 = Bottle1.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle2 = Bottle2.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle3 = Bottle3.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle4 = Bottle4.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle5 = Bottle5.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle6 = Bottle6.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle7 = Bottle7.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onBottle8 = Bottle8.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
 
-        if (mr && Input.GetMouseButtonDown(0))
+        if (onRevolver && Input.GetMouseButtonDown(0))
         {
-            //Added Button Clip
             TexasSource.clip = MenuButton;
             TexasSource.Play();
             _animRevoler.SetBool("_pickrevolver", true);
             Invoke("OffRevolver", 1.0f);
         }
 
-        if (mrr && Input.GetMouseButtonDown(0))
+        if (onBullet && Input.GetMouseButtonDown(0))
         {
-            //Added Button Clip
             TexasSource.clip = MenuButton;
             TexasSource.Play();
             _animBullet.SetBool("_pickbullet", true);
             Invoke("OffBullet", 1.0f);
         }
 
-        if (b1o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle1 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle1.transform.position = new Vector2(-1000, 0);
             Bottle1.SetActive(false);
         }
-        if (b2o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle2 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle2.transform.position = new Vector2(-1000, 0);
             Bottle2.SetActive(false);
         }
-        if (b3o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle3 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle3.transform.position = new Vector2(-1000, 0);
             Bottle3.SetActive(false);
         }
-        if (b4o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle4 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle4.transform.position = new Vector2(-1000, 0);
             Bottle4.SetActive(false);
         }
-        if (b5o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle5 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle5.transform.position = new Vector2(-1000, 0);
             Bottle5.SetActive(false);
         }
-        if (b6o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle6 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle6.transform.position = new Vector2(-1000, 0);
             Bottle6.SetActive(false);
         }
-        if (b7o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle7 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle7.transform.position = new Vector2(-1000, 0);
             Bottle7.SetActive(false);
         }
-        if (b8o && Input.GetMouseButtonDown(0) && Shoot)
+        if (onBottle8 && Input.GetMouseButtonDown(0) && Shoot)
         {
-            //Added Shoot Clip
             TexasSource.clip = RevolverShoot;
             TexasSource.Play();
             Bottle8.transform.position = new Vector2(-1000, 0);
@@ -200,9 +190,9 @@ public class Texas2Controll : MonoBehaviour, ILevelControll
             Invoke("OffItems", .5f);
         }
 
-        bool mb = Doors.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onDoors = Doors.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
 
-        if (mb && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        if (onDoors && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             TexasDoorSource.clip = TexasDoor;
             TexasDoorSource.Play();
@@ -212,9 +202,9 @@ public class Texas2Controll : MonoBehaviour, ILevelControll
             Invoke("NextLevelPos", 1.0f);
         }
 
-        bool nm = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
+        bool onNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(mpos);
 
-        if (nm && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        if (onNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             GoNext();
         }

@@ -40,7 +40,7 @@ public class TrapTrigger : MonoBehaviour
             TrapPlayOnly = false;
             TexasDoorSource.clip = TrapClip;
             TexasDoorSource.Play();
-            GameObject.Find("Texas10Controll").GetComponent<Taxas10Controll>().OpenDoors = true;
+            GameObject.Find("Texas10Controll").GetComponent<Texas10Controll>().OpenDoors = true;
             Invoke("OffAll", 2.0f);
         }
     }
@@ -54,7 +54,6 @@ public class TrapTrigger : MonoBehaviour
         Hand.SetActive(false);
         gameObject.transform.position = new Vector2(-100, 0);
 
-        //Added Win Sound
         TexasDoorSource.clip = LevelFinish;
         TexasDoorSource.Play();
     }

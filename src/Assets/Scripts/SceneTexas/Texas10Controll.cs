@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class Taxas10Controll : MonoBehaviour, ILevelControll
+public class Texas10Controll : MonoBehaviour, ILevelControll
 {
     private GameObject LeftSide;
     private GameObject RightSide;
@@ -95,9 +95,9 @@ public class Taxas10Controll : MonoBehaviour, ILevelControll
             Target.SetActive(false);
         }
 
-        bool mb = Doors.GetComponent<SpriteRenderer> ().bounds.Contains (mpos);
+        bool onDoors = Doors.GetComponent<SpriteRenderer> ().bounds.Contains (mpos);
 
-		if (mb && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown (0)) {
+		if (onDoors && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown (0)) {
             TexasDoorSource.clip = TexasDoor;
             TexasDoorSource.Play();
             _animDoorLeft.SetBool ("_leftdoorOpen", true);
@@ -106,9 +106,9 @@ public class Taxas10Controll : MonoBehaviour, ILevelControll
 			Invoke ("NextLevelPos", 1.0f);
 		}
 
-		bool nm = NextLevel.GetComponent<SpriteRenderer> ().bounds.Contains (mpos);
+		bool onNextLevel = NextLevel.GetComponent<SpriteRenderer> ().bounds.Contains (mpos);
 
-		if (nm && Time.timeScale == 1 && Input.GetMouseButtonDown (0))
+		if (onNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown (0))
 		{
 			GoNext();
 		}
