@@ -47,8 +47,8 @@ public class Glass3Trigger : MonoBehaviour
 
         #region [ Accelerometer ]
 
-        var speed = Input.acceleration;
-        transform.Translate(speed.x * 0.3f, 0, 0);
+        var tilt = Input.acceleration;
+        transform.Translate(tilt.x * 0.3f, 0, 0);
 
         #endregion
     }

@@ -33,8 +33,8 @@ public class SawItemTrigger : MonoBehaviour
     {
         #region [ Accelerometer ]
 
-        var speed = Input.acceleration;
-        transform.Translate(speed.x * 0.3f, 0, 0);
+        var tilt = Input.acceleration;
+        transform.Translate(tilt.x * 0.3f, 0, 0);
 
 
         if (TexasSource.isPlaying == SawClip)
