@@ -64,10 +64,10 @@ public class Egypt7Controller : MonoBehaviour , ILevelControll{
 				CalLabel.text = TextInput;
 		
 				Vector2 p = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-				bool hit = CalInventory.GetComponent<SpriteRenderer> ().bounds.Contains (p);
+				bool hitCal = CalInventory.GetComponent<SpriteRenderer> ().bounds.Contains (p);
 
 
-		if (hit && Input.GetMouseButtonDown (0)) {
+		if (hitCal && Input.GetMouseButtonDown (0)) {
 					//sound-----------
 					EgyptSourceDoors.clip = CalculatePick;
 					EgyptSourceDoors.Play ();
@@ -77,8 +77,8 @@ public class Egypt7Controller : MonoBehaviour , ILevelControll{
 		
 				}
 		
-				bool hit2 = Doors.GetComponent<SpriteRenderer> ().bounds.Contains (p);
-				if (hit2 && OpenDoors && Input.GetMouseButtonDown (0)) {
+				bool hitDoors = Doors.GetComponent<SpriteRenderer> ().bounds.Contains (p);
+				if (hitDoors && OpenDoors && Input.GetMouseButtonDown (0)) {
 					//sound-----------
 					EgyptSourceDoors.clip = EgyptDoorClip;
 					EgyptSourceDoors.Play ();
@@ -87,8 +87,8 @@ public class Egypt7Controller : MonoBehaviour , ILevelControll{
 					Arrow.SetActive (true);
 					Invoke ("NextLevelPos", 1);
 				}
-				bool hit25 = NextLevel.GetComponent<SpriteRenderer> ().bounds.Contains (p);
-				if (hit25 && Input.GetMouseButtonDown (0)) {
+				bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer> ().bounds.Contains (p);
+				if (hitNextLevel && Input.GetMouseButtonDown (0)) {
 					GoNext ();
 				}
 		

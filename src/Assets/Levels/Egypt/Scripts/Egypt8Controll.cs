@@ -71,9 +71,9 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
         //--------------=collecting pieces=----------------
         // ----------- Mouse --------------
         Vector2 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        bool hit = Slice1Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitSlice1 = Slice1Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit && Time.timeScale == 1) {
+        if (hitSlice1 && Time.timeScale == 1) {
             if (Input.GetMouseButtonDown(0)) {
                 follow1 = true;
             }
@@ -89,9 +89,9 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             Slice1Item.transform.position = new Vector3(Slice1Item.transform.position.x, Slice1Item.transform.position.y, 0);
         }
         // ---------------Slice2--------------------
-        bool hit2 = Slice2Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitSlice2 = Slice2Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit2 && Time.timeScale == 1) {
+        if (hitSlice2 && Time.timeScale == 1) {
             if (Input.GetMouseButtonDown(0)) {
                 follow2 = true;
             }
@@ -108,9 +108,9 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
         }
 
         // ---------------Slice3--------------------
-        bool hit3 = Slice3Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitSlice3 = Slice3Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit3 && Time.timeScale == 1) {
+        if (hitSlice3 && Time.timeScale == 1) {
             if (Input.GetMouseButtonDown(0)) {
                 follow3 = true;
             }
@@ -126,9 +126,9 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             Slice3Item.transform.position = new Vector3(Slice3Item.transform.position.x, Slice3Item.transform.position.y, 0);
         }
         // ---------------Slice4--------------------
-        bool hit4 = Slice4Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitSlice4 = Slice4Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit4 && Time.timeScale == 1) {
+        if (hitSlice4 && Time.timeScale == 1) {
             if (Input.GetMouseButtonDown(0)) {
                 follow4 = true;
             }
@@ -144,9 +144,9 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             Slice4Item.transform.position = new Vector3(Slice4Item.transform.position.x, Slice4Item.transform.position.y, 0);
         }
         // ---------------Slice5--------------------
-        bool hit5 = Slice5Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitSlice5 = Slice5Item.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit5 && Time.timeScale == 1) {
+        if (hitSlice5 && Time.timeScale == 1) {
             if (Input.GetMouseButtonDown(0)) {
                 follow5 = true;
             }
@@ -172,8 +172,8 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
             Arrow.SetActive(true);
             Invoke("NextLevelPos", 1);
         }
-        bool hit25 = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(p);
-        if (hit25 && Input.GetMouseButtonDown(0)) {
+        bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        if (hitNextLevel && Input.GetMouseButtonDown(0)) {
             GoNext();
         }
         //------------------------------------------------------

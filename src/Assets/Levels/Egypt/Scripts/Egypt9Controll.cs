@@ -60,38 +60,38 @@ public class Egypt9Controll : MonoBehaviour, ILevelControll {
     void Update() {
         // ----------- Mouse --------------
         Vector2 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        bool hit = Cat1.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitCat1 = Cat1.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
+        if (hitCat1 && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
             //sound-----------
             EgyptSourceDoors.clip = CatPick;
             EgyptSourceDoors.Play();
             //-----------------
-            TouchStatue1();
+            TouchCat1();
         }
         // ---------------------
-        bool hit2 = Cat2.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitCat2 = Cat2.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit2 && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
+        if (hitCat2 && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
             //sound-----------
             EgyptSourceDoors.clip = CatPick;
             EgyptSourceDoors.Play();
             //-----------------
-            TouchStatue2();
+            TouchCat2();
         }
         // ---------------------
-        bool hit3 = Cat3.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        bool hitCat3 = Cat3.GetComponent<SpriteRenderer>().bounds.Contains(p);
 
-        if (hit3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
+        if (hitCat3 && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
             //sound-----------
             EgyptSourceDoors.clip = CatPick;
             EgyptSourceDoors.Play();
             //-----------------
-            TouchStatue3();
+            TouchCat3();
         }
         // ---------------------
-        bool hit25 = Doors.GetComponent<SpriteRenderer>().bounds.Contains(p);
-        if (hit25 && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
+        bool hitDoors = Doors.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        if (hitDoors && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
             //sound-----------
             EgyptSourceDoors.clip = EgyptDoorClip;
             EgyptSourceDoors.Play();
@@ -100,8 +100,8 @@ public class Egypt9Controll : MonoBehaviour, ILevelControll {
             Arrow.SetActive(true);
             Invoke("NextLevelPos", 1);
         }
-        bool hit26 = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(p);
-        if (hit26 && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
+        bool hitNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(p);
+        if (hitNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0)) {
             GoNext();
         }
 
@@ -124,21 +124,21 @@ public class Egypt9Controll : MonoBehaviour, ILevelControll {
         NextLevel.transform.position = new Vector2(0, 0);
     }
     // cat buttons
-    void TouchStatue1() {
+    void TouchCat1() {
         if (TouchCount <= 1 && TouchCount >= 0) {
             TouchCount++;
         } else {
             CloseAll();
         }
     }
-    void TouchStatue2() {
+    void TouchCat2() {
         if (TouchCount <= 5 && TouchCount >= 2) {
             TouchCount++;
         } else {
             CloseAll();
         }
     }
-    void TouchStatue3() {
+    void TouchCat3() {
         if (TouchCount <= 8 && TouchCount >= 6) {
             TouchCount++;
         } else {

@@ -3,8 +3,8 @@ using UnityEngine;
 public class MirrorRight1 : MonoBehaviour {
 
 	private GameObject Amulet;
-    private Sprite Amulet1;
     private Sprite Amulet2;
+    private Sprite Amulet1;
 
     private AudioClip AmuletSound;
     private AudioClip LevelFinish;
@@ -12,8 +12,8 @@ public class MirrorRight1 : MonoBehaviour {
 
     void Start()
     {
-        Amulet1 = Resources.Load<Sprite>("Egypt/Level10/Amulet2");
         Amulet2 = Resources.Load<Sprite>("Egypt/Level10/Amulet1");
+        Amulet1 = Resources.Load<Sprite>("Egypt/Level10/Amulet2");
         AmuletSound = Resources.Load<AudioClip>("Audio/Sound/Egypt/Amulet");
         LevelFinish = Resources.Load<AudioClip>("Audio/Sound/Egypt/LevelFinish");
         EgyptSourceDoors = GameObject.Find("EgyptSourceDoors").GetComponent<AudioSource>();
@@ -33,7 +33,7 @@ public class MirrorRight1 : MonoBehaviour {
         if (coll.gameObject.name == "Amulet")
         {
             GameObject.Find("Egypt10Controll").GetComponent<Egypt10Controll>().OpenDoors = true;
-            Amulet.GetComponent<SpriteRenderer>().sprite = Amulet1;
+            Amulet.GetComponent<SpriteRenderer>().sprite = Amulet2;
         }
     }
 
@@ -41,7 +41,7 @@ public class MirrorRight1 : MonoBehaviour {
     {
         if (coll.gameObject.name == "Amulet")
         {
-        	Amulet.GetComponent<SpriteRenderer>().sprite = Amulet2;    
+        	Amulet.GetComponent<SpriteRenderer>().sprite = Amulet1;    
         	GameObject.Find("Egypt10Controll").GetComponent<Egypt10Controll>().OpenDoors = false;
         }
     }
@@ -50,10 +50,10 @@ public class MirrorRight1 : MonoBehaviour {
     {
         EgyptSourceDoors.clip = AmuletSound;
         EgyptSourceDoors.Play();
-        Invoke("OkNowRlyLast", 0.1F);
+        Invoke("PlayLevelFinish", 0.1F);
     }
 
-    void OkNowRlyLast()
+    void PlayLevelFinish()
     {
         EgyptSourceDoors.clip = LevelFinish;
         EgyptSourceDoors.Play();
