@@ -76,7 +76,7 @@ public class Japan7Controll : MonoBehaviour, ILevelControll
 
     void Update()
     {
-        Vector2 touchPos = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        Vector2 touchPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
         // 1-st item preview to play button
 

@@ -61,7 +61,7 @@ public class Japan8Controll : MonoBehaviour, ILevelControll
 
     void Update()
     {
-        Vector2 touchPos = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        Vector2 touchPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
         if(p2ok == true && p3ok == true && p4ok == true && p5ok == true && p6ok == true)
         {

@@ -116,7 +116,7 @@ public class Japan10Controll : MonoBehaviour, ILevelControll
             OpenDoors = true;
         }
         //-------Calculate Mouse position----------------------------------
-        Vector2 mousePos = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        Vector2 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         //----------------------------------------------------
         bool TouchPaperGround = PaperGround.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
         if (TouchPaperGround && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
@@ -196,9 +196,9 @@ public class Japan10Controll : MonoBehaviour, ILevelControll
 
         }
 
-        bool tocnext = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
+        bool TouchNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
 
-        if (tocnext == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
+        if (TouchNextLevel == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
         {
             GoNext();
         }

@@ -52,7 +52,7 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
     void Update()
     {
         //calculate mouse position
-        Vector2 mousePos = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        Vector2 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         //--------------------------------------------------
         bool TouchBody = Body.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
         if (TouchBody && Time.timeScale == 1f)
@@ -189,9 +189,9 @@ public class Japan2Controll : MonoBehaviour, ILevelControll
             Invoke("NextLevelPos", 1f);
         }
 
-        bool tocnext = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
+        bool TouchNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
 
-        if (tocnext == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
+        if (TouchNextLevel == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
         {
             GoNext();
         }

@@ -5,9 +5,6 @@ using UnityEngine.UI;
 
 public class Japan1Controll:MonoBehaviour,ILevelControll
 {
-    GameObject c1, c2, c3, c4;
-    GameObject target1, target2;
-    bool follow;
     string CheckString;
     Button Card1Button, Card1CloneButton;
     Button Card2Button, Card2CloneButton;
@@ -64,7 +61,7 @@ public class Japan1Controll:MonoBehaviour,ILevelControll
 
     void Update()
     {
-        Vector2 mousePos = (Camera.main.ScreenToWorldPoint(Input.mousePosition));
+        Vector2 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         bool thisDoors = Doors.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
         if (thisDoors == true && OpenDoors == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
         {
