@@ -85,7 +85,7 @@ public class India2Controll : MonoBehaviour, ILevelControll {
 	
 	private void Update () {
 
-		Vector2 posMouse = (Vector2) Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		Vector2 posMouse = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 
 		//GreenBall
 		bool MouseOnIconGreenBall = GreenBall.GetComponent<SpriteRenderer> ().bounds.Contains (posMouse);

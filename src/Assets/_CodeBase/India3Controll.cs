@@ -51,7 +51,7 @@ public class India3Controll : MonoBehaviour, ILevelControll {
 	}
 	
 	private void Update () {
-		Vector2 posMouse = (Vector2) Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		Vector2 posMouse = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 
 		//ZodiacSmall
 		bool MouseOnIconZodiacSmall = ZodiacSmall.GetComponent<SpriteRenderer> ().bounds.Contains (posMouse);
