@@ -45,7 +45,7 @@ public class Italy8Controll:MonoBehaviour,ILevelControll
 
     void Update()
     {
-        Vector2 mousePos = (Camera.main.ScreenToWorldPoint(Input.mousePosition));
+        Vector2 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         bool thisCandy1 = Candy1.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
         if (thisCandy1 == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
         {

@@ -44,7 +44,7 @@ public class Italy9Controll:MonoBehaviour,ILevelControll
     }
     void Update()
     {
-        Vector2 mousePos = (Camera.main.ScreenToWorldPoint(Input.mousePosition));
+        Vector2 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         bool thisStatue1 = Statue1.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
         if (thisStatue1 == true && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
         {
