@@ -111,8 +111,8 @@ public class India1Controll : MonoBehaviour, ILevelControll
 
 
 
-		bool Door = Doors.GetComponent<SpriteRenderer> ().bounds.Contains (pointOnScreen);
-		if (Door && OpenDoors && Time.timeScale == 1f && Input.GetMouseButtonDown (0)) 
+		bool MouseOnDoors = Doors.GetComponent<SpriteRenderer> ().bounds.Contains (pointOnScreen);
+		if (MouseOnDoors && OpenDoors && Time.timeScale == 1f && Input.GetMouseButtonDown (0)) 
 		{
 			IndiaMainSource.clip = IndiaDoorClip; IndiaMainSource.Play ();
 			_animDoorLeft.SetBool("_doorleftOpen", true);
@@ -120,8 +120,8 @@ public class India1Controll : MonoBehaviour, ILevelControll
 			Arrow.SetActive (true);
 			Invoke ("NextLevelPos", 1f);
 		}
-		bool Arrows = NextLevel.GetComponent<SpriteRenderer> ().bounds.Contains (pointOnScreen);
-		if (Arrows && Time.timeScale == 1f && Input.GetMouseButtonDown (0)) 
+		bool MouseOnNextLevel = NextLevel.GetComponent<SpriteRenderer> ().bounds.Contains (pointOnScreen);
+		if (MouseOnNextLevel && Time.timeScale == 1f && Input.GetMouseButtonDown (0)) 
 		{
 			GoNext ();
 		}
