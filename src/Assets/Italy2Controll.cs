@@ -62,8 +62,8 @@ public class Italy2Controll : MonoBehaviour, ILevelControll
             BallRig.AddForce(Vector2.left * 20 * Time.deltaTime);
         }
         Vector2 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        bool IsOn = Doors.GetComponent<SpriteRenderer>().bounds.Contains(pos);
-        if (IsOn && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool IsOnDoors = Doors.GetComponent<SpriteRenderer>().bounds.Contains(pos);
+        if (IsOnDoors && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             ItalyDoorSource.clip = ItalyDoor;
             ItalyDoorSource.Play();
@@ -72,8 +72,8 @@ public class Italy2Controll : MonoBehaviour, ILevelControll
             Arrow.SetActive(true);
             Invoke("NextLevelPos", 1);
         }
-        bool IsOnNXT = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(pos);
-        if (IsOnNXT && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool IsOnNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(pos);
+        if (IsOnNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             GoNext();
         }

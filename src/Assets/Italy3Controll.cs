@@ -101,8 +101,8 @@ public class Italy3Controll : MonoBehaviour, ILevelControll
             CalcItemInput++;
         }
         if (CalcItemInput > 1) { CalcItemInput = 0; CalPos = new Vector2(-1000, 0); }
-        bool IsOn = Doors.GetComponent<SpriteRenderer>().bounds.Contains(pos);
-        if (IsOn && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool IsOnDoors = Doors.GetComponent<SpriteRenderer>().bounds.Contains(pos);
+        if (IsOnDoors && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             ItalySource.clip = ItalyDoor;
             ItalySource.Play();
@@ -111,8 +111,8 @@ public class Italy3Controll : MonoBehaviour, ILevelControll
             Arrow.SetActive(true);
             Invoke("NextLevelPos", 1);
         }
-        bool IsOnNXT = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(pos);
-        if (IsOnNXT && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool IsOnNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(pos);
+        if (IsOnNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             GoNext();
         }

@@ -71,8 +71,8 @@ public class Italy4Controll : MonoBehaviour, ILevelControll
         {
             Input4();
         }
-        bool OpenDoor = Doors.GetComponent<SpriteRenderer>().bounds.Contains(pos);
-        if (OpenDoor && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool IsOnDoors = Doors.GetComponent<SpriteRenderer>().bounds.Contains(pos);
+        if (IsOnDoors && OpenDoors && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             Italy4Source.clip = ItalyDoor;
             Italy4Source.Play();
@@ -81,8 +81,8 @@ public class Italy4Controll : MonoBehaviour, ILevelControll
             Arrow.SetActive(true);
             Invoke("NextLevelPos", 1);
         }
-        bool IsOnNXT = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(pos);
-        if (IsOnNXT && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
+        bool IsOnNextLevel = NextLevel.GetComponent<SpriteRenderer>().bounds.Contains(pos);
+        if (IsOnNextLevel && Time.timeScale == 1 && Input.GetMouseButtonDown(0))
         {
             GoNext();
         }
