@@ -66,9 +66,9 @@ public class Japan10Controll : MonoBehaviour, ILevelControll
         sl1 = GameObject.Find("sl1");
         sl2 = GameObject.Find("sl2");
         sl3 = GameObject.Find("sl3");
-        sl1.gameObject.SetActive(false);
-        sl2.gameObject.SetActive(false);
-        sl3.gameObject.SetActive(false);
+        sl1.SetActive(false);
+        sl2.SetActive(false);
+        sl3.SetActive(false);
         //----------------------------------------------------
         LineDraw = GameObject.Find("LineDraw");
         Paper = GameObject.Find("Paper");
