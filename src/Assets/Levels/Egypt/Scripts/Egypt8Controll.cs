@@ -196,6 +196,6 @@ public class Egypt8Controll : MonoBehaviour, ILevelControll {
     }
 
     void MapOff() {
-        Map.gameObject.SetActive(false);
+        Map.SetActive(false);
     }
 }
