@@ -85,7 +85,7 @@ public class Texas6Controll : MonoBehaviour, ILevelControll
             GameObject Sheriff = Instantiate(SpawnObject, new Vector3(0, 15, 0), Quaternion.identity);
             ObjectList.Add(Sheriff);
 
-            Sheriff.gameObject.SetActive(false);
+            Sheriff.SetActive(false);
 
             Sheriff.tag = "Sheriff";
         }
@@ -181,7 +181,7 @@ public class Texas6Controll : MonoBehaviour, ILevelControll
             if(ObjectList[i].activeInHierarchy == false)
             {
                 ObjectList[i].transform.position = new Vector3(Random.Range(-2.0f, 2.0f), Random.Range(6.0f, 25.00f), 0);
-                ObjectList[i].gameObject.SetActive(true);
+                ObjectList[i].SetActive(true);
             }
         }
     }

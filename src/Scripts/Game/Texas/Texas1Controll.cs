@@ -1170,7 +1170,7 @@ public class Texas1Controll : MonoBehaviour, ILevelControll
 
     private void OffParts()
     {
-        Parts.gameObject.SetActive(false);
+        Parts.SetActive(false);
     }
 
 }
