@@ -204,6 +204,6 @@ public class India10Controll : MonoBehaviour, ILevelControll
 	void MapOff()
 	{
 		OpenDoors = true;
-		Map.gameObject.SetActive (false);
+		Map.SetActive (false);
 	}
 }
