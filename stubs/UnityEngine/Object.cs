@@ -51,7 +51,6 @@ namespace UnityEngine
             transform = (Transform)AddComponent(typeof(Transform));
         }
 
-        public GameObject gameObject => this;
         public bool activeInHierarchy => active && !destroyed;
 
         public void SetActive(bool value)
