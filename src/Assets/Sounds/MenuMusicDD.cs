@@ -14,10 +14,10 @@ public class MenuMusicDD : MonoBehaviour
         }
         else
         {
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
 
-        DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     void Start()
