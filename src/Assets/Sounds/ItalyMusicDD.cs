@@ -16,10 +16,10 @@ public class ItalyMusicDD : MonoBehaviour
         }
         else
         {
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
 
-        DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     void Start()
