@@ -22,7 +22,7 @@ public class Texas8Controll : MonoBehaviour, ILevelControll
     bool CanCheck;
 
 
-    int RandomVoid;
+    int RandomNumber;
 
     #endregion
 
@@ -267,16 +267,16 @@ public class Texas8Controll : MonoBehaviour, ILevelControll
 
     void Randomization()
     {
-        RandomVoid = Random.Range(1, 4);
-        if (RandomVoid == 1)
+        RandomNumber = Random.Range(1, 4);
+        if (RandomNumber == 1)
         {
             Random1();
         }
-        if (RandomVoid == 2)
+        if (RandomNumber == 2)
         {
             Random2();
         }
-        if (RandomVoid == 3)
+        if (RandomNumber == 3)
         {
             Random3();
         }
