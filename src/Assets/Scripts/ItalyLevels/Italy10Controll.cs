@@ -6,7 +6,7 @@ public class Italy10Controll : MonoBehaviour, ILevelControll {
 
 	private GameObject Ball;
 	private Rigidbody2D _rigBall;
-	private int RandomVoid;
+	private int RandomNumber;
 	public int TouchCountBall;
 
 	public bool OpenDoors;
@@ -104,23 +104,23 @@ public class Italy10Controll : MonoBehaviour, ILevelControll {
 
 	void Randomization()
 	{
-		RandomVoid = UnityEngine.Random.Range (1, 5);
-		if (RandomVoid == 1) 
+		RandomNumber = UnityEngine.Random.Range (1, 5);
+		if (RandomNumber == 1) 
 		{
 			Random1 ();		
 		}
 		
-		if (RandomVoid == 2) 
+		if (RandomNumber == 2) 
 		{
 			Random2 ();		
 		}
 		
-		if (RandomVoid == 3) 
+		if (RandomNumber == 3) 
 		{
 			Random3 ();		
 		}
 		
-		if(RandomVoid == 4)
+		if(RandomNumber == 4)
 		{
 			Random4 ();	
 		}
