@@ -62,7 +62,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
                 {
                     JapanMainSource.clip = InputSword1;
                     JapanMainSource.Play();
-                    TouchStatue1();
+                    TouchSword1();
                 }
             }
         }
@@ -74,7 +74,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
                 {
                     JapanMainSource.clip = InputSword2;
                     JapanMainSource.Play();
-                    TouchStatue2();
+                    TouchSword2();
                 }
             }
         }
@@ -86,7 +86,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
                 {
                     JapanMainSource.clip = InputSword3;
                     JapanMainSource.Play();
-                    TouchStatue3();
+                    TouchSword3();
                 }
             }
         }
@@ -98,7 +98,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
                 {
                     JapanMainSource.clip = InputSword4;
                     JapanMainSource.Play();
-                    TouchStatue4();
+                    TouchSword4();
                 }
             }
         }
@@ -146,7 +146,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
         NextLevel.transform.position = new Vector2(0, 0);
     }
     //The Level Code Begin Here......
-    void TouchStatue1()
+    void TouchSword1()
     {
         if (TouchCount >= 0 && TouchCount <= 2)
         {
@@ -157,7 +157,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
             CloseAll();
         }
     }
-    void TouchStatue2()
+    void TouchSword2()
     {
         if (TouchCount >= 3 && TouchCount <= 7)
         {
@@ -168,7 +168,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
             CloseAll();
         }
     }
-    void TouchStatue3()
+    void TouchSword3()
     {
         if (TouchCount >= 8 && TouchCount <= 9)
         {
@@ -179,7 +179,7 @@ public class Japan5Controll : MonoBehaviour, ILevelControll
             CloseAll();
         }
     }
-    void TouchStatue4()
+    void TouchSword4()
     {
         if (TouchCount >= 10 && TouchCount <= 16)
         {

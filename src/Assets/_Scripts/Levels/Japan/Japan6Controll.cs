@@ -108,7 +108,7 @@ public class Japan6Controll : MonoBehaviour, ILevelControll {
 		Vector2 cursorPos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 
 		bool onBlueVase = VaseBlue.GetComponent<SpriteRenderer> ().bounds.Contains (cursorPos);
-		bool onOnFlowerVase = VaseFlower.GetComponent<SpriteRenderer> ().bounds.Contains (cursorPos);
+		bool onFlowerVase = VaseFlower.GetComponent<SpriteRenderer> ().bounds.Contains (cursorPos);
 		bool onWhiteVase = VaseWhite.GetComponent<SpriteRenderer> ().bounds.Contains (cursorPos);
 		bool onRedVase = VaseRed.GetComponent<SpriteRenderer> ().bounds.Contains (cursorPos);
 
@@ -122,7 +122,7 @@ public class Japan6Controll : MonoBehaviour, ILevelControll {
 			}
 		}
 
-		if (onOnFlowerVase && Time.timeScale == 1f) 
+		if (onFlowerVase && Time.timeScale == 1f) 
 		{
 			if (Input.GetMouseButtonDown (0)) {
 				JapanMainSource.clip = PickItem;
