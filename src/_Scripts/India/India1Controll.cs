@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -24,7 +23,7 @@ public class India1Controll : MonoBehaviour, ILevelControll
 	GameObject ShowShort;
 	GameObject Korobka;
 
-	int RandomVoid;
+	int RandomNumber;
 
 	public bool OpenDoors;
 	Animator _animDoorLeft;
@@ -151,20 +150,20 @@ public class India1Controll : MonoBehaviour, ILevelControll
 
 	void Randomization()
 	{
-		RandomVoid = UnityEngine.Random.Range (1, 5);
-		if (RandomVoid == 1) 
+		RandomNumber = Random.Range (1, 5);
+		if (RandomNumber == 1) 
 		{
 			Random1 ();
 		}
-		if (RandomVoid == 2)
+		if (RandomNumber == 2)
 		{
 			Random2 ();
 		}
-		if (RandomVoid == 3)
+		if (RandomNumber == 3)
 		{
 			Random3 ();
 		}
-		if (RandomVoid == 4)
+		if (RandomNumber == 4)
 		{
 			Random4 ();
 		}
