@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -104,7 +103,7 @@ public class Italy10Controll : MonoBehaviour, ILevelControll {
 
 	void Randomization()
 	{
-		RandomNumber = UnityEngine.Random.Range (1, 5);
+		RandomNumber = Random.Range (1, 5);
 		if (RandomNumber == 1) 
 		{
 			Random1 ();		
