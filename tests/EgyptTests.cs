@@ -170,6 +170,7 @@ public class EgyptTests : Play
         PlaceOn("MirrorRight2Light", "MirrorLeft1");
         Run("wait 0.5");
         Assert.True(Active("MirrorRight1Light"));
+        Assert.Contains("sprite Egypt/Level10/Amulet2", Line("Amulet"));
         LeaveThroughDoors(10, "EgyptLevelsSelect");
     }
 }

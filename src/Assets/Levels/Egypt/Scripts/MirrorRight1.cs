@@ -3,8 +3,8 @@ using UnityEngine;
 public class MirrorRight1 : MonoBehaviour {
 
 	private GameObject Amulet;
-    private Sprite Amulet2;
     private Sprite Amulet1;
+    private Sprite Amulet2;
 
     private AudioClip AmuletSound;
     private AudioClip LevelFinish;
@@ -12,8 +12,8 @@ public class MirrorRight1 : MonoBehaviour {
 
     void Start()
     {
-        Amulet2 = Resources.Load<Sprite>("Egypt/Level10/Amulet1");
-        Amulet1 = Resources.Load<Sprite>("Egypt/Level10/Amulet2");
+        Amulet1 = Resources.Load<Sprite>("Egypt/Level10/Amulet1");
+        Amulet2 = Resources.Load<Sprite>("Egypt/Level10/Amulet2");
         AmuletSound = Resources.Load<AudioClip>("Audio/Sound/Egypt/Amulet");
         LevelFinish = Resources.Load<AudioClip>("Audio/Sound/Egypt/LevelFinish");
         EgyptSourceDoors = GameObject.Find("EgyptSourceDoors").GetComponent<AudioSource>();
