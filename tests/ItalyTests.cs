@@ -87,6 +87,8 @@ public class ItalyTests : Play
         Assert.Contains("text \"\"", Line("LabelText"));
         AssertDoorsShut();
         Type("Italy3Controller", "2209");
+        Run("click CalcItem");
+        Assert.Contains("at (960, 590)", Line("Cal"));
         LeaveThroughDoors(3, "ItalyScene4");
     }
 
@@ -121,6 +123,9 @@ public class ItalyTests : Play
         AssertDoorsShut();
         Type("Italy6Controller", "124");
         Assert.False(Active("TextImage"));
+        Run("click CalcMini", "click TextToUse");
+        Assert.Contains("at (960, 560)", Line("Cal"));
+        Assert.True(Active("TextImage"));
         LeaveThroughDoors(6, "ItalyScene7");
     }
 

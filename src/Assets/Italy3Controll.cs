@@ -197,6 +197,7 @@ public class Italy3Controll : MonoBehaviour, ILevelControll
             ItalySource.clip = CalculateAccept;
             ItalySource.Play();
             CalPos = new Vector2(-1000, 0);
+            CalcItemInput = 0;
             OpenDoors = true;
             Invoke("PlayLevelFinish", 0.3f);
         }

@@ -122,5 +122,6 @@ namespace UnityEngine
         internal bool awake, started;
 
         public void Invoke(string method, float time) => Engine.Invokes.Add((this, method, Time.time + time));
+        public bool IsInvoking(string method) => Engine.Invokes.Any(i => i.target == this && i.method == method);
     }
 }

@@ -84,7 +84,7 @@ public class Italy8Controll:MonoBehaviour,ILevelControll
             {
                 if (_animCandy3.GetCurrentAnimatorStateInfo(0).IsName("Candy3") == true)
                 {
-                    if (_animCandy4.GetCurrentAnimatorStateInfo(0).IsName("Candy4") == true && OpenDoors == false)
+                    if (_animCandy4.GetCurrentAnimatorStateInfo(0).IsName("Candy4") == true && OpenDoors == false && !IsInvoking("OffCandys"))
                     {
                         Invoke("OffCandys", 0.4f);
                     }

@@ -229,7 +229,9 @@ public class Italy6Controll : MonoBehaviour, ILevelControll
     void PlayLevelFinish()
     {
         TextImage.SetActive(false);
+        TextToUseCount = 0;
         CalPos = new Vector2(-1000, 0);
+        CalcMiniCount = 0;
         ItalySource.clip = LevelFinish;
         ItalySource.Play();
 
