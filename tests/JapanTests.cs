@@ -126,7 +126,11 @@ public class JapanTests : Play
     public void Level8ThePiecesInTheirPlacesOpenTheDoors()
     {
         Run("scene JapanLevel8");
-        for (int i = 2; i <= 6; i++) Run($"drag P{i} P{i}Trigger");
+        PlaceOn("P3", "P2");
+        var p3 = Position("P3");
+        Run("drag P2 P2Trigger");
+        Assert.Equal(p3, Position("P3"));
+        for (int i = 3; i <= 6; i++) Run($"drag P{i} P{i}Trigger");
         Assert.True(Active("P6Clone"));
         LeaveThroughDoors(8, "JapanLevel9");
     }

@@ -103,7 +103,7 @@ public class Japan8Controll : MonoBehaviour, ILevelControll
         }
 
 
-        bool item3 = P3.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
+        bool item3 = !item2 && P3.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
         if (item3 == true && Time.timeScale == 1)    //условие
         {
             if (Input.GetMouseButtonDown(0))    //нажатие
@@ -132,7 +132,7 @@ public class Japan8Controll : MonoBehaviour, ILevelControll
             P3.transform.position = new Vector2(P3.transform.position.x, P3.transform.position.y);
         }
 
-        bool item4 = P4.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
+        bool item4 = !item2 && P4.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
         if (item4 == true && Time.timeScale == 1)    //условие
         {
             if (Input.GetMouseButtonDown(0))    //нажатие
@@ -161,7 +161,7 @@ public class Japan8Controll : MonoBehaviour, ILevelControll
             P4.transform.position = new Vector2(P4.transform.position.x, P4.transform.position.y);
         }
 
-        bool item5 = P5.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
+        bool item5 = !item2 && P5.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
         if (item5 == true && Time.timeScale == 1)    //условие
         {
             if (Input.GetMouseButtonDown(0))    //нажатие
@@ -190,7 +190,7 @@ public class Japan8Controll : MonoBehaviour, ILevelControll
             P5.transform.position = new Vector2(P5.transform.position.x, P5.transform.position.y);
         }
 
-        bool item6 = P6.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
+        bool item6 = !item2 && P6.GetComponent<SpriteRenderer>().bounds.Contains(touchPos);
         if (item6 == true && Time.timeScale == 1)    //условие
         {
             if (Input.GetMouseButtonDown(0))    //нажатие
