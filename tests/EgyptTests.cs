@@ -85,6 +85,9 @@ public class EgyptTests : Play
         Run("scene Egypt5");
         for (int i = 1; i <= 4; i++)
             Run($"click Brick{i}Item", "wait 1", $"drag Brick{i} crevice{i}");
+        // The finish sound plays once, so the doors opened just after it are heard.
+        Run("wait 0.08", "click Doors");
+        Assert.Contains("EgyptDoors", Line("EgyptSourceDoors"));
         LeaveThroughDoors(5, "Egypt6");
     }
 
@@ -95,6 +98,9 @@ public class EgyptTests : Play
         for (int i = 1; i <= 4; i++)
             Run($"click Brick{i}Item", "wait 1", $"drag Brick{i} WeightBrick");
         Assert.Equal("5.5", Position("Box")[1]);
+        // The finish sound plays once, so the doors opened just after it are heard.
+        Run("wait 0.08", "click Doors");
+        Assert.Contains("EgyptDoors", Line("EgyptSourceDoors"));
         LeaveThroughDoors(6, "Egypt7");
     }
 

@@ -104,7 +104,7 @@ public class Egypt5Controll : MonoBehaviour, ILevelControll
     // Update is called once per frame
     void Update()
     {
-        if (crevice1.activeInHierarchy == false && crevice2.activeInHierarchy == false && crevice3.activeInHierarchy == false && crevice4.activeInHierarchy == false)
+        if (crevice1.activeInHierarchy == false && crevice2.activeInHierarchy == false && crevice3.activeInHierarchy == false && crevice4.activeInHierarchy == false && OpenDoors == false)
         {
             OpenDoors = true;
             Invoke("PlayLevelFinish", 0.1f);

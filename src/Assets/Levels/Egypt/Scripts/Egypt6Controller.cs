@@ -214,7 +214,7 @@ public class Egypt6Controller : MonoBehaviour, ILevelControll
             Box.transform.position = new Vector2(Box.transform.position.x, 4.5f);
             WeightBrick.transform.position = new Vector2(WeightBrick.transform.position.x, 1.5f);
         }
-        if (BrickCount == 4)
+        if (BrickCount == 4 && OpenDoors == false)
         {
             Box.transform.position = new Vector2(Box.transform.position.x, 5.5f);
             WeightBrick.transform.position = new Vector2(WeightBrick.transform.position.x, 0.5f);
