@@ -170,7 +170,7 @@ public class Texas3Controll : MonoBehaviour, ILevelControll
             Invoke("OffWheels", 1f);
         }
         var WheelItemRay = WheelItem.GetComponent<SpriteRenderer>().bounds.Contains(mousePos);
-        if (WheelItemRay && Input.GetMouseButtonDown(0))
+        if (WheelItemRay && Time.timeScale == 1f && Input.GetMouseButtonDown(0))
         {
             TexasSource.clip = MenuButton;
             TexasSource.Play();
